@@ -1,0 +1,4 @@
+namespace SelroVo.Ixnelia.App.Control
+{
+  using System.Windows.Forms;
+}
