@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.IO;
 
-using DFCtrl.DialogForm;
 
 namespace SelroVo.Ixnelia.App.Common
 {
