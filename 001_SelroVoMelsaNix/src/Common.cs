@@ -142,6 +142,14 @@ namespace SelroVo.MelsaNix
         }
 
         /// <summary>
+        /// Worksheet Copy (to a new workbook)
+        /// </summary>
+        public static void SheetCopy(Excel._Worksheet objsheet)
+        {
+            objsheet.Copy(Missing.Value, Missing.Value);
+        }
+
+        /// <summary>
         /// Worksheets Copy
         /// </summary>
         public static void SheetCopy(Excel.Sheets objsheets, object before, object after)
@@ -213,7 +221,7 @@ namespace SelroVo.MelsaNix
         {
             try
             {
-                if (objrange != null)
+                if (objrange != null && Marshal.IsComObject(objrange))
                 {
                     // Releasing drops this runtime wrapper's hold on the object; the caller's
                     // variable is not set to null, so it must not be used afterwards.
@@ -233,7 +241,7 @@ namespace SelroVo.MelsaNix
         {
             try
             {
-                if (objsheet != null)
+                if (objsheet != null && Marshal.IsComObject(objsheet))
                 {
                     Marshal.ReleaseComObject(objsheet);
                 }
@@ -251,7 +259,7 @@ namespace SelroVo.MelsaNix
         {
             try
             {
-                if (objbook != null)
+                if (objbook != null && Marshal.IsComObject(objbook))
                 {
                     Marshal.ReleaseComObject(objbook);
                 }
@@ -279,7 +287,7 @@ namespace SelroVo.MelsaNix
                     }
                     finally
                     {
-                        Marshal.ReleaseComObject(objapp);
+                        if (Marshal.IsComObject(objapp)) Marshal.ReleaseComObject(objapp);
                     }
                 }
             }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 
 namespace SelroVo.VersionCheck
 {
@@ -9,7 +10,7 @@ namespace SelroVo.VersionCheck
     {
         /// <summary>
         /// アプリケーションのメイン エントリ ポイントです。<para />
-        /// ダウンロードが完了していれば更新を行い、そうでなければチェック時期にバージョンを確認してダウンロードします。
+        /// ダウンロードが完了して更新ファイルがあれば更新を行い、そうでなければチェック時期にバージョンを確認してダウンロードします。
         /// </summary>
         [STAThread]
         static void Main()
@@ -21,7 +22,8 @@ namespace SelroVo.VersionCheck
                 Update.VerChkRead();
                 Update.CreateVerFile();
 
-                if (Update.GetDownloadState() == Update.DLSTATE.COMPLEATE)
+                if (Update.GetDownloadState() == Update.DLSTATE.COMPLEATE
+                    && File.Exists(Common.GetFolderPath(Common.PATHTYPE.UPDATE) + Update.verchk_zipfile))
                 {
                     //ダウンロード済みの更新ファイルでインストール
                     new Update().AppUpdateProc();

@@ -344,6 +344,7 @@ namespace SelroVo.VersionCheck
                         sResult = MsgConst.Update.MSG_INF0012;
                         break;
                 }
+                Common.OutputLog(sResult);
 
                 if (objProc.ExitCode != 0)
                 {

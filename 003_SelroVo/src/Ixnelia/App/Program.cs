@@ -57,7 +57,7 @@ namespace SelroVo.Ixnelia.App
                     if (ret == DialogResult.Yes)
                     {
                         //ライセンスキー入力画面表示
-                        Application.Run(new frm9002());
+                        Application.Run(new LicenseKeyForm());
                     }
                 }
 

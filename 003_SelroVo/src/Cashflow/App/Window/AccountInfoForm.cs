@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms; 
 using SelroVo.Ixnelia.App.Common; 
-using SelroVo.Ixnelia.App.Logic;
 using SelroVo.Ixnelia.DFCtrl.IOTable;
 using SelroVo.Ixnelia.App.Properties;
 using SelroVo.Ixnelia.App.Control;
-using GmdExcelIO;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace SelroVo.Cashflow.App.Window {

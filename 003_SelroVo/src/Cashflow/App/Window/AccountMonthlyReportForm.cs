@@ -4,6 +4,7 @@ using SelroVo.Ixnelia.App.Control;
 using SelroVo.Ixnelia.App.Properties;
 using SelroVo.Ixnelia.App.Report;
 using SelroVo.Ixnelia.DFCtrl;
+using IOTable = SelroVo.Ixnelia.DFCtrl.IOTable;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DFCtrl;
 using SelroVo.Ixnelia.App.Business;
 using SelroVo.Ixnelia.App.Common;
 using SelroVo.Ixnelia.App.Report;

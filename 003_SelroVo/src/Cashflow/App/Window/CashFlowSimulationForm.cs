@@ -274,7 +274,7 @@ namespace SelroVo.Cashflow.App.Window
 				catch (Exception ex)
 				{
 					Log.SystemError(ex);
-					AlmedorLib.MessageBoxShow("処理が異常終了しました！！", Common.AlmedorLib.msgmode.ERROR);
+					GmdLib.MessageBoxShow("処理が異常終了しました！！", Common.GmdLib.msgmode.ERROR);
 				}
 			}
 
@@ -294,7 +294,7 @@ namespace SelroVo.Cashflow.App.Window
 				catch (Exception ex)
 				{
 					Log.SystemError(ex);
-					AlmedorLib.MessageBoxShow("処理が異常終了しました！！", Common.AlmedorLib.msgmode.ERROR);
+					GmdLib.MessageBoxShow("処理が異常終了しました！！", Common.GmdLib.msgmode.ERROR);
 				}
 			}
 
@@ -351,7 +351,7 @@ namespace SelroVo.Cashflow.App.Window
 				catch (Exception ex)
 				{
 					Log.SystemError(ex);
-					AlmedorLib.MessageBoxShow("処理が異常終了しました！！", Common.AlmedorLib.msgmode.ERROR);
+					GmdLib.MessageBoxShow("処理が異常終了しました！！", Common.GmdLib.msgmode.ERROR);
 				}
 			}
 
@@ -393,7 +393,7 @@ namespace SelroVo.Cashflow.App.Window
 				// logged.
 				if (!param.Result)
 				{
-					AlmedorLib.MessageBoxShow("出力対象の入出金情報がありませんでした。", Common.AlmedorLib.msgmode.INFORMATION);
+					GmdLib.MessageBoxShow("出力対象の入出金情報がありませんでした。", Common.GmdLib.msgmode.INFORMATION);
 					return;
 				}
 
@@ -421,7 +421,7 @@ namespace SelroVo.Cashflow.App.Window
 					{
 						// %1 is replaced with the field's label text.
 						string sMessage = "%1が選択されていません。\n必ず選択してください。".Replace("%1", "印刷する日にちの単位");
-						AlmedorLib.MessageBoxShow(sMessage, Common.AlmedorLib.msgmode.EXCLAMATION);
+						GmdLib.MessageBoxShow(sMessage, Common.GmdLib.msgmode.EXCLAMATION);
 						cboShukeiTani.Focus();
 						return false;
 					}
@@ -429,7 +429,7 @@ namespace SelroVo.Cashflow.App.Window
 					//印刷年月開始入力チェック
 					if (!txtPrintDayS.IsDate())
 					{
-						AlmedorLib.MessageBoxShow("正しい日付を入力してください。", Common.AlmedorLib.msgmode.EXCLAMATION);
+						GmdLib.MessageBoxShow("正しい日付を入力してください。", Common.GmdLib.msgmode.EXCLAMATION);
 						txtPrintDayS.Focus();
 						return false;
 					}
@@ -437,7 +437,7 @@ namespace SelroVo.Cashflow.App.Window
 					//印刷年月終了入力チェック
 					if (!txtPrintDayE.IsDate())
 					{
-						AlmedorLib.MessageBoxShow("正しい日付を入力してください。", Common.AlmedorLib.msgmode.EXCLAMATION);
+						GmdLib.MessageBoxShow("正しい日付を入力してください。", Common.GmdLib.msgmode.EXCLAMATION);
 						txtPrintDayE.Focus();
 						return false;
 					}
@@ -448,7 +448,7 @@ namespace SelroVo.Cashflow.App.Window
 					// Equal months pass, so a single-month report is allowed.
 					if (dtS > dtE)
 					{
-						AlmedorLib.MessageBoxShow("開始年月より後の年月を入力してください。", Common.AlmedorLib.msgmode.EXCLAMATION);
+						GmdLib.MessageBoxShow("開始年月より後の年月を入力してください。", Common.GmdLib.msgmode.EXCLAMATION);
 						txtPrintDayE.Focus();
 						return false;
 					}
@@ -459,7 +459,7 @@ namespace SelroVo.Cashflow.App.Window
 					if (!Input.IsAfterSystemUseday(txtPrintDayS.GetDateTime.ToString("yyyyMM"), out strStadate))
 					{
 						string sMsg = "%1より前は、指定できません。".Replace("%1", strStadate);
-						AlmedorLib.MessageBoxShow(sMsg, Common.AlmedorLib.msgmode.EXCLAMATION);
+						GmdLib.MessageBoxShow(sMsg, Common.GmdLib.msgmode.EXCLAMATION);
 						txtPrintDayS.Focus();
 						return false;
 					}
@@ -475,7 +475,7 @@ namespace SelroVo.Cashflow.App.Window
 					if (sDt > txtPrintDayS.GetDateTime)
 					{
 						string sMsg = "%1より前は、指定できません。".Replace("%1", sDt.ToString("yyyy年M月"));
-						AlmedorLib.MessageBoxShow(sMsg, Common.AlmedorLib.msgmode.EXCLAMATION);
+						GmdLib.MessageBoxShow(sMsg, Common.GmdLib.msgmode.EXCLAMATION);
 						txtPrintDayS.Focus();
 						return false;
 					}
@@ -487,7 +487,7 @@ namespace SelroVo.Cashflow.App.Window
 					if (eDt < txtPrintDayS.GetDateTime)
 					{
 						string sMsg = "%1より後は、指定できません。".Replace("%1", eDt.ToString("yyyy年M月"));
-						AlmedorLib.MessageBoxShow(sMsg, Common.AlmedorLib.msgmode.EXCLAMATION);
+						GmdLib.MessageBoxShow(sMsg, Common.GmdLib.msgmode.EXCLAMATION);
 						txtPrintDayS.Focus();
 						return false;
 					}
@@ -498,7 +498,7 @@ namespace SelroVo.Cashflow.App.Window
 					if (eDt2 < txtPrintDayE.GetDateTime)
 					{
 						string sMsg = "%1より後は、指定できません。".Replace("%1", eDt2.ToString("yyyy年M月"));
-						AlmedorLib.MessageBoxShow(sMsg, Common.AlmedorLib.msgmode.EXCLAMATION);
+						GmdLib.MessageBoxShow(sMsg, Common.GmdLib.msgmode.EXCLAMATION);
 						txtPrintDayE.Focus();
 						return false;
 					}

@@ -283,7 +283,7 @@ namespace SelroVo.Cashflow.App.Window
         /// </summary>
         private void usrButton3_Click(object sender, EventArgs e)
         {
-            ContentEditForm frm = new ContentEditForm();
+            NaiyoEntryForm frm = new NaiyoEntryForm();
             // "Add" tells the edit form to create a new entry. An edit passes the content text in
             // this field instead.
             frm.naiyokbn = "Add";               //追加であることを渡す
@@ -394,7 +394,7 @@ namespace SelroVo.Cashflow.App.Window
             {
                 case COL_UPDBTN:       // 修正ボタン
 
-                    ContentEditForm frm = new ContentEditForm();
+                    NaiyoEntryForm frm = new NaiyoEntryForm();
                     // The edit form receives the content text in naiyokbn instead of "Add", and
                     // the registration value in naiyo.
                     naiyobn = Convert.ToString(dtgNaiyou.Rows[e.RowIndex].Cells[COL_NAIYO].Value);    //内容

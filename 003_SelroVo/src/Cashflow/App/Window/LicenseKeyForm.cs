@@ -168,7 +168,7 @@ namespace SelroVo.Cashflow.App.Window
             //デモ管理クラスのインスタンス
             DemoCtrl demo = new DemoCtrl();
             //デモフォルダのフルパスを取得
-            string FileName = SelroVo.Ixnelia.DFCtrl.Common.GetSystemPath(SelroVo.Ixnelia.DFCtrl.Common.PATHTYPE.DEMO) + demo.FileName;
+            string FileName = SelroVo.Ixnelia.DFCtrl.Common.GetSystemPath(SelroVo.Ixnelia.DFCtrl.Common.PATHTYPE.DATA) + demo.FileName;
             //ファイルを削除
             System.IO.File.Delete(FileName);
         }

@@ -2779,8 +2779,8 @@ namespace SelroVo.Cashflow.App.Window
             DateTime bsysym = DateTime.Parse(SelroVo.Ixnelia.App.Common.GmdLib.StrYmdToSlashStr(scls.SystemUseYMD));
             // 前月末残高計算
             decimal zengetuzandaka = ctr.GetZandaka(bsyoriym.AddMonths(-1).ToString("yyyyMM"));
-            // -1 from GetZandaka is treated as no balance, and the opening balance is shown as 0.
-            if (zengetuzandaka.Equals(-1m))
+            // decimal.MinValue from GetZandaka is treated as no balance, and the opening balance is shown as 0.
+            if (zengetuzandaka.Equals(decimal.MinValue))
             {
                 zengetuzandaka = 0;
             }

@@ -98,7 +98,7 @@ namespace SelroVo.Cashflow.App.Window {
                 if (this.dtgData.CurrentRow == null) {
                     string msg = "%1が選択されていません。\n必ず選択してください。".Replace("%1", "くりかえす明細");
 
-                    AlmedorLib.MessageBoxShow(msg, AlmedorLib.msgmode.EXCLAMATION);
+                    GmdLib.MessageBoxShow(msg, GmdLib.msgmode.EXCLAMATION);
                     return;
                 }
 
@@ -305,7 +305,7 @@ namespace SelroVo.Cashflow.App.Window {
                 // continues with an empty list.
                 if (wkdt.Count == 0) {
                     string msg = "登録されている%1がありません。".Replace("%1", "くりかえす明細");
-                    AlmedorLib.MessageBoxShow(msg, AlmedorLib.msgmode.INFORMATION);
+                    GmdLib.MessageBoxShow(msg, GmdLib.msgmode.INFORMATION);
                     return true;
                 }
 
@@ -332,7 +332,7 @@ namespace SelroVo.Cashflow.App.Window {
             } catch (Exception e) {
                 // The exception message is inserted in place of %1 in the error text.
                 string errmg = "エラーが発生しました！！\n\n＜エラー内容＞\n%1".Replace("%1", e.Message);
-                AlmedorLib.MessageBoxShow(errmg, AlmedorLib.msgmode.ERROR);
+                GmdLib.MessageBoxShow(errmg, GmdLib.msgmode.ERROR);
                 return false;
             }
             return true;
@@ -369,7 +369,7 @@ namespace SelroVo.Cashflow.App.Window {
                 rNo = dtgData.Rows.Add();
 
                 // Day99は月末表示
-                if (AlmedorLib.ObjectToInt(dr["Day"]) == 99) {
+                if (GmdLib.ObjectToInt(dr["Day"]) == 99) {
                     strWk = "月末";
                 } else {
                     strWk = dr["Day"].ToString();
@@ -391,14 +391,14 @@ namespace SelroVo.Cashflow.App.Window {
                 // くりかえし月
                 strWk = "";
                 // くり返し月の型（0:毎月、それ以外:月指定）
-                if (AlmedorLib.ObjectToInt(dr["CycleType"]) == 0) {
+                if (GmdLib.ObjectToInt(dr["CycleType"]) == 0) {
                     strWk = "毎月";
                 } else {
                     // Each MonthN column (1 to 12) that is nonzero adds its month number, joined
                     // by "・". For example, Month1, Month4 and Month7 set gives "1・4・7".
                     for (int wk = 1; wk < 13; wk++) {
                         string colNm = "Month" + wk.ToString();
-                        if (AlmedorLib.ObjectToInt(dr[colNm]) != 0) {
+                        if (GmdLib.ObjectToInt(dr[colNm]) != 0) {
                             if (strWk.Length > 0) { strWk += "・"; }
                             strWk += wk.ToString();
                         }
@@ -408,7 +408,7 @@ namespace SelroVo.Cashflow.App.Window {
 
 
                 // 金額
-                this.dtgData[COL_KINGAKU, rNo].Value = AlmedorLib.NumberToString(AlmedorLib.ObjectToDecimal(dr["Kingaku"]));
+                this.dtgData[COL_KINGAKU, rNo].Value = GmdLib.NumberToString(GmdLib.ObjectToDecimal(dr["Kingaku"]));
                 
                 // 取引先
                 this.dtgData[COL_TORISTR, rNo].Value = dr["TorihikiSaki"].ToString();
@@ -420,7 +420,7 @@ namespace SelroVo.Cashflow.App.Window {
                 strWk = "";
                 // The account ID is shown as its display name; a missing ID is converted with
                 // ObjectToInt before lookup.
-                strWk = _kozaLib.GetDispName(AlmedorLib.ObjectToInt(dr["KozaID"]));
+                strWk = _kozaLib.GetDispName(GmdLib.ObjectToInt(dr["KozaID"]));
                 this.dtgData[COL_KOUZANM, rNo].Value = strWk;
 
                 // メモ
@@ -435,8 +435,8 @@ namespace SelroVo.Cashflow.App.Window {
                 // 繰り返し期間（平成年 or N年クリアのため、空文字に）
                 strWk = "";
                 // ※ボタン設定等で共通クラスにある NYear2Fmt, NCYear2Fmt が使えないため独自処理で対応
-                DateTime pDt = DateTime.Parse(AlmedorLib.StrYmdToSlashStr(dr["CycleEnableFrom"].ToString() + "01"));
-                DateTime pDt2 = DateTime.Parse(AlmedorLib.StrYmdToSlashStr(dr["CycleEnableTo"].ToString() + "01"));
+                DateTime pDt = DateTime.Parse(GmdLib.StrYmdToSlashStr(dr["CycleEnableFrom"].ToString() + "01"));
+                DateTime pDt2 = DateTime.Parse(GmdLib.StrYmdToSlashStr(dr["CycleEnableTo"].ToString() + "01"));
                 strWk = pDt.ToString("yyyy年MM月");
                 strWk += "～";
                 strWk += pDt2.ToString("yyyy年MM月");
@@ -464,15 +464,15 @@ namespace SelroVo.Cashflow.App.Window {
             // the wrong entry.
             DataRowView dr = _cyclemstview[targetidx];
             _target.NyuShuKbn = AppLib.ObjectToNYUSHUKBN(dr["NyushuKbn"]);
-            _target.CycleId = AlmedorLib.ObjectToInt(dr["CycleID"]);    // くり返し明細ID
-            _target.Day = AlmedorLib.ObjectToInt(dr["Day"]);            // 日にち
+            _target.CycleId = GmdLib.ObjectToInt(dr["CycleID"]);    // くり返し明細ID
+            _target.Day = GmdLib.ObjectToInt(dr["Day"]);            // 日にち
             _target.Torihiki = dr["TorihikiSaki"].ToString();       // 取引先
             _target.Naiyo = dr["Naiyo"].ToString();                 // 内容
-            _target.KozaId = AlmedorLib.ObjectToInt(dr["KozaID"]);      // 口座
+            _target.KozaId = GmdLib.ObjectToInt(dr["KozaID"]);      // 口座
             // The account name is read from the grid cell already resolved in Display_Data rather
             // than looked up again, which also relies on row and view indexes matching.
             _target.KozaName = this.dtgData[COL_KOUZANM,targetidx].Value.ToString();
-            _target.Kingaku = AlmedorLib.ObjectToDecimal(dr["Kingaku"]);// 金額
+            _target.Kingaku = GmdLib.ObjectToDecimal(dr["Kingaku"]);// 金額
             _target.Memo = dr["Memo"].ToString();                   // メモ
             _target.SikinId = dr["BunruiCode"].ToString();          // 資金繰項目
             // Same as the account name: the display name comes from the grid row at the same
@@ -485,7 +485,7 @@ namespace SelroVo.Cashflow.App.Window {
                 wk = "Month" + i.ToString();
                 // Only a value of exactly 1 marks a month here. Months[] is zero-based, so month 1
                 // goes to Months[0].
-                if (AlmedorLib.ObjectToInt(dr[wk]) == 1) {
+                if (GmdLib.ObjectToInt(dr[wk]) == 1) {
                     _target.Months[i - 1] = true;
                 }
             }

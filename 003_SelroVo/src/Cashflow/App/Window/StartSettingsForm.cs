@@ -5,6 +5,7 @@ using SelroVo.Ixnelia.App.Business;
 using SelroVo.Ixnelia.App.Common;
 using SelroVo.Ixnelia.App.Properties;
 using SelroVo.Ixnelia.DFCtrl;
+using IOTable = SelroVo.Ixnelia.DFCtrl.IOTable;
 
 using SelroVo.Ixnelia.App.Control;
 
@@ -53,7 +54,7 @@ namespace SelroVo.Cashflow.App.Window {
 					message = message.Replace("%1", "使用開始日");
 					// Button2 makes "No" the default, so closing stays cancelled unless the user
 					// picks Yes.
-					DialogResult result = AlmedorLib.MessageBoxShow(message, AlmedorLib.msgmode.QUESTION, MessageBoxDefaultButton.Button2);
+					DialogResult result = GmdLib.MessageBoxShow(message, GmdLib.msgmode.QUESTION, MessageBoxDefaultButton.Button2);
 					if (result != DialogResult.Yes) {
 						e.Cancel = true;
 					}
@@ -75,7 +76,7 @@ namespace SelroVo.Cashflow.App.Window {
 					return;     // 指定項目に誤りあり
 				}
 				string message = "%1からＹｏｕ助ちゃんを開始します。いいですか？";
-				if (AlmedorLib.MessageBoxShow(message.Replace("%1", this.txtStartDay.Text), AlmedorLib.msgmode.QUESTION) == DialogResult.No) return;
+				if (GmdLib.MessageBoxShow(message.Replace("%1", this.txtStartDay.Text), GmdLib.msgmode.QUESTION) == DialogResult.No) return;
 
 				//対象年月・前月文字列の格納
 				string yyyymm = this.txtStartDay.GetDateTime.ToString("yyyyMM");
@@ -118,12 +119,12 @@ namespace SelroVo.Cashflow.App.Window {
 
 			if (this.txtStartDay.Text.Trim().Length == 0) {
 				string strMessage = "%1は必須です。\n必ず入力してください。".Replace("%1", "使用開始日");
-				AlmedorLib.MessageBoxShow(strMessage, AlmedorLib.msgmode.EXCLAMATION);
+				GmdLib.MessageBoxShow(strMessage, GmdLib.msgmode.EXCLAMATION);
 				return false;
 			}
 
 			if (!this.txtStartDay.IsDate()) {
-				AlmedorLib.MessageBoxShow("正しい日付を入力してください。", AlmedorLib.msgmode.EXCLAMATION);
+				GmdLib.MessageBoxShow("正しい日付を入力してください。", GmdLib.msgmode.EXCLAMATION);
 				this.ActiveControl = this.txtStartDay;
 				return false;
 			}
@@ -131,7 +132,7 @@ namespace SelroVo.Cashflow.App.Window {
 			//利用開始日より前は、設定できない
 			string sysDate = "";
 			if (!Input.IsAfterSystemUseday(this.txtStartDay.TextNonSlash, out sysDate)) {
-				AlmedorLib.MessageBoxShow("%1より前は、指定できません。".Replace("%1", sysDate), AlmedorLib.msgmode.EXCLAMATION);
+				GmdLib.MessageBoxShow("%1より前は、指定できません。".Replace("%1", sysDate), GmdLib.msgmode.EXCLAMATION);
 				this.ActiveControl = this.txtStartDay;
 				return false;
 			}
@@ -142,7 +143,7 @@ namespace SelroVo.Cashflow.App.Window {
 			// any January day this is the last day of February.
 			DateTime nextMonth = new DateTime(sysdate.Year, sysdate.Month, 1).AddMonths(2).AddDays(-1);   //現在日付の翌月末
 			if (this.txtStartDay.GetDateTime > nextMonth) {
-				AlmedorLib.MessageBoxShow("%1より後は、指定できません。".Replace("%1", nextMonth.ToString("yyyy年MM月")), AlmedorLib.msgmode.EXCLAMATION);
+				GmdLib.MessageBoxShow("%1より後は、指定できません。".Replace("%1", nextMonth.ToString("yyyy年MM月")), GmdLib.msgmode.EXCLAMATION);
 				this.txtStartDay.Focus();
 				return false;
 			}
@@ -179,12 +180,12 @@ namespace SelroVo.Cashflow.App.Window {
 			} catch (Exception ex) {
 				string message = "エラーが発生しました！！\n\n＜エラー内容＞\n%1";
 				message = message.Replace("%1", ex.Message);
-				AlmedorLib.MessageBoxShow(message, AlmedorLib.msgmode.ERROR);
+				GmdLib.MessageBoxShow(message, GmdLib.msgmode.ERROR);
 			}
 
 			//失敗した時の復元処理
 			if (!ret) {
-				AlmedorLib.MessageBoxShow("処理が異常終了しました！！", AlmedorLib.msgmode.ERROR);
+				GmdLib.MessageBoxShow("処理が異常終了しました！！", GmdLib.msgmode.ERROR);
 				foreach (IOTable.KOZA_MSTRow row in undoTable) {
 					bool undoRet = ctrl.Update(row);
 					if (!undoRet)
@@ -263,12 +264,12 @@ namespace SelroVo.Cashflow.App.Window {
 			} catch (Exception ex) {
 				string message = "エラーが発生しました！！\n\n＜エラー内容＞\n%1";
 				message = message.Replace("%1", ex.Message);
-				AlmedorLib.MessageBoxShow(message, AlmedorLib.msgmode.ERROR);
+				GmdLib.MessageBoxShow(message, GmdLib.msgmode.ERROR);
 			}
 
 			//失敗した時の復元処理
 			if (!ret && yyyymm.Length > 0) {
-				AlmedorLib.MessageBoxShow("処理が異常終了しました！！", AlmedorLib.msgmode.ERROR);
+				GmdLib.MessageBoxShow("処理が異常終了しました！！", GmdLib.msgmode.ERROR);
 				ctrl.UpdNyushuDetail(yyyymm, undoTable);
 			}
 			ctrl = null;
@@ -288,7 +289,7 @@ namespace SelroVo.Cashflow.App.Window {
 			} catch (Exception ex) {
 				string message = "エラーが発生しました！！\n\n＜エラー内容＞\n%1";
 				message = message.Replace("%1", ex.Message);
-				AlmedorLib.MessageBoxShow(message, AlmedorLib.msgmode.ERROR);
+				GmdLib.MessageBoxShow(message, GmdLib.msgmode.ERROR);
 			}
 			return ret;
 		}

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using SelroVo.Ixnelia.App.Common;
 using SelroVo.Ixnelia.App.Control;
-using SelroVo.Ixnelia.App.Data;
 using SelroVo.Ixnelia.DFCtrl;
 
 namespace SelroVo.Cashflow.App.Window

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SelroVo.Ixnelia.App.Common;
 using SelroVo.Ixnelia.DFCtrl;
-using SelroVo.Ixnelia.DFCtrl.TableAdapter;
+using SelroVo.Ixnelia.App.Control;
 using SelroVo.Ixnelia.DFCtrl.IOTable;
 using static SelroVo.Ixnelia.App.Control.usrButton;
 

@@ -188,7 +188,7 @@ namespace SelroVo.Cashflow.App.Window
 				{
 					// Setup is complete on the startup path, so the start dialog opens; any result
 					// other than OK clears FirstSetting again.
-					using (frm0001 fm = new frm0001())
+					using (StartSettingsForm fm = new StartSettingsForm())
 					{
 						buttonrslt = fm.ShowDialog();
 					}

@@ -2,8 +2,9 @@ using System;
 using System.Windows.Forms;
 
 using SelroVo.Ixnelia.App.Common;
+using SelroVo.Ixnelia.App.Control;
 using SelroVo.Ixnelia.App.Business;
-using SelroVo.Ixnelia.App.Business.UserSelect;
+using static SelroVo.Ixnelia.App.Business.UserSelect;
 
 namespace SelroVo.Cashflow.App.Window
 {

@@ -1,11 +1,10 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SelroVo.Ixnelia.App.Business.UserSelect;
+using static SelroVo.Ixnelia.App.Business.UserSelect;
 using SelroVo.Ixnelia.App.Common;
 using KEIJOZAIMU = SelroVo.Ixnelia.App.Common.AppLib.KEIJOZAIMU;
 using NYUSHUKBN = SelroVo.Ixnelia.App.Common.AppLib.NYUSHUKBN;
-using SelroVo.Ixnelia.App.Common.Ctrl;
 using SelroVo.Ixnelia.App.Control;
 using SelroVo.Ixnelia.DFCtrl.IOTable;
 using SelroVo.Ixnelia.App.Properties;

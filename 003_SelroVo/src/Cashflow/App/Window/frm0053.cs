@@ -308,7 +308,7 @@ namespace SelroVo.Cashflow.App.Window
 			catch (Exception ex)
 			{
 				Log.SystemError(ex);
-				AlmedorLib.MessageBoxShow("処理が異常終了しました！！", AlmedorLib.msgmode.ERROR);
+				GmdLib.MessageBoxShow("処理が異常終了しました！！", GmdLib.msgmode.ERROR);
 			}
 		}
 
@@ -324,14 +324,14 @@ namespace SelroVo.Cashflow.App.Window
 					// only while the old-PIN field is visible. Change both conditions together.
 					if (this.txtOldpass.Text.Length == 0)
 					{
-						AlmedorLib.MessageBoxShow("%1は必須です。\n必ず入力してください。".Replace("%1", "古い暗証番号"), AlmedorLib.msgmode.EXCLAMATION, MessageBoxDefaultButton.Button1);
+						GmdLib.MessageBoxShow("%1は必須です。\n必ず入力してください。".Replace("%1", "古い暗証番号"), GmdLib.msgmode.EXCLAMATION, MessageBoxDefaultButton.Button1);
 						this.txtOldpass.Focus();
 						return;
 					}
 					// This is an exact string comparison, so "0123" does not match "123".
 					if (this.txtOldpass.Text != this.sysdt.PINCode)
 					{
-						AlmedorLib.MessageBoxShow("%1と%2が一致しません。".Replace("%1", "古い暗証番号").Replace("%2", "今まで使っていた暗証番号"), AlmedorLib.msgmode.EXCLAMATION, MessageBoxDefaultButton.Button1);
+						GmdLib.MessageBoxShow("%1と%2が一致しません。".Replace("%1", "古い暗証番号").Replace("%2", "今まで使っていた暗証番号"), GmdLib.msgmode.EXCLAMATION, MessageBoxDefaultButton.Button1);
 						this.txtOldpass.Focus();
 						return;
 					}
@@ -339,7 +339,7 @@ namespace SelroVo.Cashflow.App.Window
 				// 新しい暗証番号
 				if (this.txtNewpass.Text.Length == 0)
 				{
-					AlmedorLib.MessageBoxShow("%1は必須です。\n必ず入力してください。".Replace("%1", "新しい暗証番号"), AlmedorLib.msgmode.EXCLAMATION, MessageBoxDefaultButton.Button1);
+					GmdLib.MessageBoxShow("%1は必須です。\n必ず入力してください。".Replace("%1", "新しい暗証番号"), GmdLib.msgmode.EXCLAMATION, MessageBoxDefaultButton.Button1);
 					this.txtNewpass.Focus();
 					return;
 				}
@@ -347,27 +347,27 @@ namespace SelroVo.Cashflow.App.Window
 				// characters is rejected.
 				if (this.txtNewpass.Text.Length != 4)
 				{
-					AlmedorLib.MessageBoxShow("%1は４桁で入力してください。".Replace("%1", "新しい暗証番号"), AlmedorLib.msgmode.EXCLAMATION, MessageBoxDefaultButton.Button1);
+					GmdLib.MessageBoxShow("%1は４桁で入力してください。".Replace("%1", "新しい暗証番号"), GmdLib.msgmode.EXCLAMATION, MessageBoxDefaultButton.Button1);
 					this.txtNewpass.Focus();
 					return;
 				}
 				// 暗証番号の確認
 				if (this.txtRepass.Text.Length == 0)
 				{
-					AlmedorLib.MessageBoxShow("%1は必須です。\n必ず入力してください。".Replace("%1", "暗証番号の確認"), AlmedorLib.msgmode.EXCLAMATION, MessageBoxDefaultButton.Button1);
+					GmdLib.MessageBoxShow("%1は必須です。\n必ず入力してください。".Replace("%1", "暗証番号の確認"), GmdLib.msgmode.EXCLAMATION, MessageBoxDefaultButton.Button1);
 					this.txtRepass.Focus();
 					return;
 				}
 				if (this.txtRepass.Text.Length != 4)
 				{
-					AlmedorLib.MessageBoxShow("%1は４桁で入力してください。".Replace("%1", "暗証番号の確認"), AlmedorLib.msgmode.EXCLAMATION, MessageBoxDefaultButton.Button1);
+					GmdLib.MessageBoxShow("%1は４桁で入力してください。".Replace("%1", "暗証番号の確認"), GmdLib.msgmode.EXCLAMATION, MessageBoxDefaultButton.Button1);
 					this.txtRepass.Focus();
 					return;
 				}
 				// 新しい暗証番号と暗証番号の確認が一致していなかったら
 				if (this.txtNewpass.Text != this.txtRepass.Text)
 				{
-					AlmedorLib.MessageBoxShow("%1と%2が一致しません。".Replace("%1", "新しい暗証番号").Replace("%2", "暗証番号の確認"), AlmedorLib.msgmode.EXCLAMATION, MessageBoxDefaultButton.Button1);
+					GmdLib.MessageBoxShow("%1と%2が一致しません。".Replace("%1", "新しい暗証番号").Replace("%2", "暗証番号の確認"), GmdLib.msgmode.EXCLAMATION, MessageBoxDefaultButton.Button1);
 					// On a mismatch, focus returns to the first entry so both can be retyped.
 					this.txtNewpass.Focus();
 					return;
@@ -388,7 +388,7 @@ namespace SelroVo.Cashflow.App.Window
 			catch (Exception ex)
 			{
 				Log.SystemError(ex);
-				AlmedorLib.MessageBoxShow("処理が異常終了しました！！", AlmedorLib.msgmode.ERROR);
+				GmdLib.MessageBoxShow("処理が異常終了しました！！", GmdLib.msgmode.ERROR);
 			}
 		}
 
@@ -401,7 +401,7 @@ namespace SelroVo.Cashflow.App.Window
 			catch (Exception ex)
 			{
 				Log.SystemError(ex);
-				AlmedorLib.MessageBoxShow("処理が異常終了しました！！", AlmedorLib.msgmode.ERROR);
+				GmdLib.MessageBoxShow("処理が異常終了しました！！", GmdLib.msgmode.ERROR);
 			}
 		}
 		/// <summary>
@@ -414,13 +414,13 @@ namespace SelroVo.Cashflow.App.Window
 				// 記号「-」のみ
 				if (e.KeyCode == Keys.Subtract || e.KeyCode == Keys.OemMinus)
 				{
-					AlmedorLib.MessageBoxShow("記号「%1」は使用できません。".Replace("%1", "-"), AlmedorLib.msgmode.EXCLAMATION, MessageBoxDefaultButton.Button1);
+					GmdLib.MessageBoxShow("記号「%1」は使用できません。".Replace("%1", "-"), GmdLib.msgmode.EXCLAMATION, MessageBoxDefaultButton.Button1);
 				}
 			}
 			catch (Exception ex)
 			{
 				Log.SystemError(ex);
-				AlmedorLib.MessageBoxShow("処理が異常終了しました！！", AlmedorLib.msgmode.ERROR);
+				GmdLib.MessageBoxShow("処理が異常終了しました！！", GmdLib.msgmode.ERROR);
 			}
 		}
 		#endregion

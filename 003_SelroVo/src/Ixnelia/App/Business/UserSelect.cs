@@ -128,7 +128,7 @@ namespace SelroVo.Ixnelia.App.Business
 		public static DialogResult InputMoveShikin(ref NyuShuDetail target, string frmname)
 		{
 			DialogResult dlg;
-			InputMoveShikinFrm frm = new InputMoveShikinFrm(target, frmname);
+			frm0012 frm = new frm0012(target, frmname);
 			dlg = frm.ShowDialog();
 			// The target is overwritten with the form's detail even when the dialog is cancelled.
 			target = frm.GetDetail;
@@ -151,7 +151,7 @@ namespace SelroVo.Ixnelia.App.Business
 
 			if (nyushukbn != AppLib.NYUSHUKBN.NONE)
 			{
-				InputShikinBunruiFrm frm = new InputShikinBunruiFrm(nyushukbn, tmp);
+				frm0013 frm = new frm0013(nyushukbn, tmp);
 				dlg = frm.ShowDialog();
 				target = frm.GetDetail;
 				frm.Dispose();

@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using SelroVo.Ixnelia.DFCtrl;
 using SelroVo.Ixnelia.App.Common;
-using SelroVo.Ixnelia.App.Data;
 
 namespace SelroVo.Ixnelia.App.Common
 {
@@ -44,7 +43,30 @@ namespace SelroVo.Ixnelia.App.Common
             ADJUST   = 5,
             MATUCHO = 6,
             TUKIIDO = 90,
-            NONE = 99
+            NONE = 99,
+            // 同じ区分の別名
+            NYUSYU = INPUT,                 // 通常の入出金
+            YOTEI = CYCLE,                  // くりかえす入出金の予定
+            HENSAI_SAKI_NYUKIN = SIKINIDO,  // 資金移動（KozaIDから出金、SendKozaIDへ入金）
+            KOZA_KAISI = KOUZACHO,          // 口座ごとの開始残高
+            MONTH_SIMEBI = STARTZAN,        // 開始残高の合計
+            SYSTEM_ZANDAKA = STARTZAN,      // 開始残高の合計
+            KOZA_SIKIN = STARTZAN,          // 開始残高の合計
+            HENSAI_MOTO_SHUKIN = NONE,      // 資金移動の出金側（行としては保存しない）
+            KOZA_HURIWAKE = NONE            // 口座への振分（行としては保存しない）
+        }
+
+        /// <summary> 入出金明細のデータ区分 </summary>
+        internal enum NYUSHUDATYPE
+        {
+            SYOKIZAN = DATATYPE.KOUZACHO    // 口座ごとの開始残高
+        }
+
+        /// <summary> 入出金区分（入金・出金） </summary>
+        internal enum NYUSHU_KBN
+        {
+            KING_IN = NYUSHUKBN.NYUKIN,
+            KING_OUT = NYUSHUKBN.SYUKIN
         }
 
         /// <summary> 経常・財務	区分 </summary>

@@ -30,6 +30,13 @@ namespace SelroVo.Ixnelia.App.Common
 			SHUKEIDAY,
 			KOUZATYPE,
 			SIME_YM = 7,
+			//同じ種別の別名
+			DATEDAY = DAYSTR,
+			DAY = DAYSTR,
+			HI = DAYSTR,
+			KOZA = KOUZA,
+			KOZA_SHOTEN_YM = KOUZA,
+			KIJUN = SIME_YM,
 			//ダミー値
 			DUMMY = 99999,
 		}

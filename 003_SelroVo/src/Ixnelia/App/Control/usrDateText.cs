@@ -187,7 +187,7 @@ namespace SelroVo.Ixnelia.App.Control
                     return; // 入力可にならない
                 }
 
-                this.BackColor = AlmedorLib.CTRL_CLOR_NORMAL;
+                this.BackColor = GmdLib.CTRL_CLOR_NORMAL;
                 // The normal colour is restored before the early return, so an empty or invalid
                 // entry still loses the focus highlight.
                 DateTime GetDt = GetDateTime;
@@ -223,7 +223,7 @@ namespace SelroVo.Ixnelia.App.Control
             catch (System.Exception AppExp)
             {
                 Log.SystemError(AppExp);
-                AlmedorLib.MessageBoxShow("処理が異常終了しました！！", AlmedorLib.msgmode.ERROR);
+                GmdLib.MessageBoxShow("処理が異常終了しました！！", GmdLib.msgmode.ERROR);
                 return;
             }
         }
@@ -237,7 +237,7 @@ namespace SelroVo.Ixnelia.App.Control
             {
                 if (this.Enabled && !this.ReadOnly)
                 {
-                    this.BackColor = AlmedorLib.CTRL_CLOR_ACTIVE;
+                    this.BackColor = GmdLib.CTRL_CLOR_ACTIVE;
                 }
 
                 //文字列選択
@@ -251,7 +251,7 @@ namespace SelroVo.Ixnelia.App.Control
             catch (System.Exception AppExp)
             {
                 Log.SystemError(AppExp);
-                AlmedorLib.MessageBoxShow("処理が異常終了しました！！", AlmedorLib.msgmode.ERROR);
+                GmdLib.MessageBoxShow("処理が異常終了しました！！", GmdLib.msgmode.ERROR);
                 return;
             }
         }
@@ -287,7 +287,7 @@ namespace SelroVo.Ixnelia.App.Control
             catch (System.Exception AppExp)
             {
                 Log.SystemError(AppExp);
-                AlmedorLib.MessageBoxShow("処理が異常終了しました！！", AlmedorLib.msgmode.ERROR);
+                GmdLib.MessageBoxShow("処理が異常終了しました！！", GmdLib.msgmode.ERROR);
                 return;
             }
         }
@@ -309,7 +309,7 @@ namespace SelroVo.Ixnelia.App.Control
             catch (System.Exception AppExp)
             {
                 Log.SystemError(AppExp);
-                AlmedorLib.MessageBoxShow("処理が異常終了しました！！", AlmedorLib.msgmode.ERROR);
+                GmdLib.MessageBoxShow("処理が異常終了しました！！", GmdLib.msgmode.ERROR);
                 return;
             }
         }

@@ -52,7 +52,7 @@ namespace SelroVo.Ixnelia.App.Control
 				if (this.Enabled && !this.ReadOnly)
 				{
 					// 背景色をセル入力時のカラーに設定する
-					this.BackColor = AlmedorLib.CTRL_CLOR_ACTIVE;
+					this.BackColor = GmdLib.CTRL_CLOR_ACTIVE;
 				}
 				// 非同期コールの実行
 				MethodInvokerForTextBox m = new MethodInvokerForTextBox(this.TextBoxSelectAll);
@@ -65,7 +65,7 @@ namespace SelroVo.Ixnelia.App.Control
 			catch (Exception ex)
 			{
 				Log.SystemError(ex);
-				AlmedorLib.MessageBoxShow("処理が異常終了しました！！", AlmedorLib.msgmode.ERROR);
+				GmdLib.MessageBoxShow("処理が異常終了しました！！", GmdLib.msgmode.ERROR);
 			}
 		}
 		// テキスト全選択
@@ -84,13 +84,13 @@ namespace SelroVo.Ixnelia.App.Control
 				if (this.Enabled && !this.ReadOnly)
 				{
 					// 背景色をセル未入力時のカラーに設定する
-					this.BackColor = AlmedorLib.CTRL_CLOR_NORMAL;
+					this.BackColor = GmdLib.CTRL_CLOR_NORMAL;
 				}
 			}
 			catch (Exception ex)
 			{
 				Log.SystemError(ex);
-				AlmedorLib.MessageBoxShow("処理が異常終了しました！！", AlmedorLib.msgmode.ERROR);
+				GmdLib.MessageBoxShow("処理が異常終了しました！！", GmdLib.msgmode.ERROR);
 			}
 		}
 		#endregion

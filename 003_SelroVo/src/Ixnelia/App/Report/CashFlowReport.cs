@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using SelroVo.Ixnelia.App.Common;
 using SelroVo.Ixnelia.DFCtrl;
+using IOTable = SelroVo.Ixnelia.DFCtrl.IOTable;
 using Excel = Microsoft.Office.Interop.Excel;
 using Com = SelroVo.MelsaNix.Common;
 

@@ -86,17 +86,17 @@ namespace SelroVo.Ixnelia.App.Report
                 strFilePath = AppLib.GetTmpExlFilePath(); //テンポラリファイル取得
                 strSheetName = SHEET_MST_NAME;      //シート名「rpt0030」
 
-                GmdExcelIO.Common.ExcelAppNew(ref objapp, false);        //Excel起動(表示　無し）
+                SelroVo.MelsaNix.Common.ExcelAppNew(ref objapp, false);        //Excel起動(表示　無し）
 
                 //----------------------------------------------
-                objbook = GmdExcelIO.Common.BookOpen(strFilePath, objapp);
+                objbook = SelroVo.MelsaNix.Common.BookOpen(strFilePath, objapp);
                 objbook.Unprotect(Password: "SHEET_PASSWORD_PLACEHOLDER");
                 //----------------------------------------------
 
                 _datenowstr = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
 
                 //テンプレートのシートの取得
-                int idx = GmdExcelIO.Common.GetSheetIndex(objbook, strSheetName);
+                int idx = SelroVo.MelsaNix.Common.GetSheetIndex(objbook, strSheetName);
                 objmstsheet = (Excel._Worksheet)objbook.Sheets[idx];
                 objmstsheet.Unprotect(Password: "SHEET_PASSWORD_PLACEHOLDER");
 
@@ -104,7 +104,7 @@ namespace SelroVo.Ixnelia.App.Report
                 {
                     // Each copy goes after the current last sheet, so the sheet just made is
                     // always the last one and is the one fetched on the next line.
-                    GmdExcelIO.Common.SheetCopy(objmstsheet, Missing.Value, (Excel._Worksheet)objbook.Sheets[objbook.Sheets.Count]);	//シートコピー
+                    SelroVo.MelsaNix.Common.SheetCopy(objmstsheet, Missing.Value, (Excel._Worksheet)objbook.Sheets[objbook.Sheets.Count]);	//シートコピー
                     objsheet = (Excel._Worksheet)objbook.Sheets[objbook.Sheets.Count];
 
                     // The table name must match the one GetRptData gave the table, TBLHEAD
@@ -128,7 +128,7 @@ namespace SelroVo.Ixnelia.App.Report
                 // Passing an array of names selects every filled sheet at once; copying them with
                 // no position places them in a new workbook, leaving the template behind.
                 Excel.Sheets excelSheets = (Excel.Sheets)objbook.Worksheets[sheetNameList];
-                GmdExcelIO.Common.SheetCopy(excelSheets, Missing.Value, Missing.Value);
+                SelroVo.MelsaNix.Common.SheetCopy(excelSheets, Missing.Value, Missing.Value);
 
                 // The work file is closed without saving; only the copied workbook stays open.
                 objbook.Close(false, Missing.Value, Missing.Value);
@@ -143,10 +143,10 @@ namespace SelroVo.Ixnelia.App.Report
             }
             finally
             {
-                GmdExcelIO.Common.SheetClose(ref objmstsheet);
-                GmdExcelIO.Common.SheetClose(ref objsheet);
-                GmdExcelIO.Common.BookClose(ref objbook);
-                GmdExcelIO.Common.ExcelAppClose(ref objapp);
+                SelroVo.MelsaNix.Common.SheetClose(ref objmstsheet);
+                SelroVo.MelsaNix.Common.SheetClose(ref objsheet);
+                SelroVo.MelsaNix.Common.BookClose(ref objbook);
+                SelroVo.MelsaNix.Common.ExcelAppClose(ref objapp);
                 Marshal.ReleaseComObject(objbook);
             }
 
@@ -602,8 +602,8 @@ namespace SelroVo.Ixnelia.App.Report
             objrng.Select();
 
             //------------------------------
-            GmdExcelIO.Common.RangeClose(ref objrng);
-            GmdExcelIO.Common.RangeClose(ref objtarget);
+            SelroVo.MelsaNix.Common.RangeClose(ref objrng);
+            SelroVo.MelsaNix.Common.RangeClose(ref objtarget);
             //------------------------------
 
             return true;

@@ -108,14 +108,14 @@ namespace SelroVo.Ixnelia.App.Report
                 fileName = AppLib.GetTmpExlFilePath();
                 SheetName = SHEET_MST_NAME;
 
-                GmdExcelIO.Common.ExcelAppNew(ref objapp, false);
+                SelroVo.MelsaNix.Common.ExcelAppNew(ref objapp, false);
                 // ブックを開く
-                objbook = GmdExcelIO.Common.BookOpen(fileName, objapp);
+                objbook = SelroVo.MelsaNix.Common.BookOpen(fileName, objapp);
                 // Book and sheet must be unprotected before rows are inserted and cells written.
                 // The sheet is protected again after filling.
                 objbook.Unprotect("<SHEET_PASSWORD>");
                 // Excelのシートを取得する
-                int indxSheet = GmdExcelIO.Common.GetSheetIndex(objbook, SheetName);
+                int indxSheet = SelroVo.MelsaNix.Common.GetSheetIndex(objbook, SheetName);
                 objsheet = (Excel._Worksheet)objbook.Sheets[indxSheet];
                 objsheet.Unprotect("<SHEET_PASSWORD>");
                 objsheet.Name = "資金繰り表";
@@ -161,7 +161,7 @@ namespace SelroVo.Ixnelia.App.Report
                 objsheet.EnableSelection = Excel.XlEnableSelection.xlUnlockedCells;
                 // The filled sheet is copied out, and the opened book is closed without saving, so
                 // the template file stays unchanged.
-                GmdExcelIO.Common.SheetCopy(objsheet);
+                SelroVo.MelsaNix.Common.SheetCopy(objsheet);
 
                 // excelを保存せずに、終了する
                 objbook.Close(false, Type.Missing, Type.Missing);
@@ -177,13 +177,13 @@ namespace SelroVo.Ixnelia.App.Report
             finally
             {
                 // sheet解放
-                GmdExcelIO.Common.SheetClose(ref objsheet);
+                SelroVo.MelsaNix.Common.SheetClose(ref objsheet);
 
                 // Book解放
-                GmdExcelIO.Common.BookClose(ref objbook);
+                SelroVo.MelsaNix.Common.BookClose(ref objbook);
 
                 // ExcelApplication解放
-                GmdExcelIO.Common.ExcelAppClose(ref objapp);
+                SelroVo.MelsaNix.Common.ExcelAppClose(ref objapp);
 
                 // Excel解放（上記関数で行っていないもの）
                 Marshal.ReleaseComObject(objbook);
@@ -491,6 +491,8 @@ namespace SelroVo.Ixnelia.App.Report
             else
             {
                 tblSumRow.MonStGaku = nyuCtrl.GetZandaka(targetDay.AddMonths(-1).ToString("yyyyMM"));
+                // decimal.MinValue は残高が保存されていない月なので 0 とする
+                if (decimal.MinValue.Equals(tblSumRow.MonStGaku)) tblSumRow.MonStGaku = 0;
             }
 
             // Example: opening 1000 and net -200 give a closing balance of 800.
@@ -604,7 +606,7 @@ namespace SelroVo.Ixnelia.App.Report
             objapp.CutCopyMode = (Excel.XlCutCopyMode)0;
 
             // 後始末
-            GmdExcelIO.Common.RangeClose(ref range);
+            SelroVo.MelsaNix.Common.RangeClose(ref range);
 
             return true;
         }
@@ -677,8 +679,8 @@ namespace SelroVo.Ixnelia.App.Report
             }
 
             // 後始末
-            GmdExcelIO.Common.RangeClose(ref range);
-            GmdExcelIO.Common.RangeClose(ref rangebase);
+            SelroVo.MelsaNix.Common.RangeClose(ref range);
+            SelroVo.MelsaNix.Common.RangeClose(ref rangebase);
         }
 
         /// <summary>
@@ -718,8 +720,8 @@ namespace SelroVo.Ixnelia.App.Report
             }
 
             // 後始末
-            GmdExcelIO.Common.RangeClose(ref range);
-            GmdExcelIO.Common.RangeClose(ref range2);
+            SelroVo.MelsaNix.Common.RangeClose(ref range);
+            SelroVo.MelsaNix.Common.RangeClose(ref range2);
         }
 
     }
