@@ -1,4 +1,3 @@
-#if RECALC
 using System;
 using SelroVo.Ixnelia.App.Business;
 using SelroVo.Ixnelia.DFCtrl;
@@ -60,4 +59,3 @@ namespace SelroVo.Tests
         }
     }
 }
-#endif

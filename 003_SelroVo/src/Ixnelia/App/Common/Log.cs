@@ -1,8 +1,6 @@
 using System;
 using System.IO;
-#if REPORTS
 using SelroVo.Ixnelia.App.Report;
-#endif
 
 namespace SelroVo.Ixnelia.App.Common
 {
@@ -109,7 +107,6 @@ namespace SelroVo.Ixnelia.App.Common
             Write("資金繰り表 印刷 " + startYm + "～" + endYm);
         }
 
-#if REPORTS
         /// <summary>
         /// 入出金シミュレーション表の印刷
         /// </summary>
@@ -120,7 +117,6 @@ namespace SelroVo.Ixnelia.App.Common
         {
             Write("入出金シミュレーション表 印刷 " + startYm + "～" + endYm + " " + tani.ToString());
         }
-#endif
 
         /// <summary>
         /// 暗証番号の変更

@@ -200,7 +200,6 @@ namespace SelroVo.Ixnelia.App.Report
                 Com.SheetClose(ref objsheet);
                 Com.BookClose(ref objbook);
                 Com.ExcelAppClose(ref objapp);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(objbook);
             }
             return rtn;
         }

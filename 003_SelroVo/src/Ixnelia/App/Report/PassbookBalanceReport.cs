@@ -147,7 +147,6 @@ namespace SelroVo.Ixnelia.App.Report
                 SelroVo.MelsaNix.Common.SheetClose(ref objsheet);
                 SelroVo.MelsaNix.Common.BookClose(ref objbook);
                 SelroVo.MelsaNix.Common.ExcelAppClose(ref objapp);
-                Marshal.ReleaseComObject(objbook);
             }
 
             return ret;

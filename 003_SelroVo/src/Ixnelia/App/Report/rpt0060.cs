@@ -184,9 +184,6 @@ namespace SelroVo.Ixnelia.App.Report
 
                 // ExcelApplication解放
                 SelroVo.MelsaNix.Common.ExcelAppClose(ref objapp);
-
-                // Excel解放（上記関数で行っていないもの）
-                Marshal.ReleaseComObject(objbook);
             }
 
             return ret;
