@@ -9,7 +9,8 @@ namespace SelroVo.Tests
     /// <summary>
     /// Answers the modal windows a job opens (message boxes and dialogs), in the order given, while the
     /// test thread is inside the job's modal loop. A DialogResult answers a message box; an Action&lt;Form&gt;
-    /// drives any other modal form. The texts of the message boxes are kept in Messages.
+    /// drives any other modal form (it runs from the message queue, so it may itself open windows that
+    /// later answers handle). The texts of the message boxes are kept in Messages.
     /// </summary>
     internal sealed class UiDriver : IDisposable
     {
@@ -17,6 +18,9 @@ namespace SelroVo.Tests
         private readonly HashSet<Form> handled = new HashSet<Form>();
         private readonly Timer timer = new Timer { Interval = 50 };
         public readonly List<string> Messages = new List<string>();
+
+        /// <summary>Also drive a form that is not modal (a form run by Application.Run).</summary>
+        public bool IncludeModeless;
 
         public UiDriver(params object[] answers)
         {
@@ -30,7 +34,7 @@ namespace SelroVo.Tests
 
         private void Step()
         {
-            Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !handled.Contains(f));
+            Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.IsHandleCreated && (f.Modal || IncludeModeless) && !handled.Contains(f));
             if (top == null || answers.Count == 0)
             {
                 return;
@@ -45,7 +49,8 @@ namespace SelroVo.Tests
             }
             else if (answer is Action<Form>)
             {
-                ((Action<Form>)answer)(top);
+                Action<Form> drive = (Action<Form>)answer;
+                top.BeginInvoke((MethodInvoker)(() => drive(top)));
             }
             else
             {

@@ -25,6 +25,8 @@ namespace SelroVo.Ixnelia.App
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // 画面処理中の想定外エラーはログに残して処理を続ける（Monoでは未処理のままだと終了する）
+            Application.ThreadException += (sender, e) => Log.SystemError(e.Exception);
 
             Mutex mutex = null;
 
