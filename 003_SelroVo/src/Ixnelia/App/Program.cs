@@ -39,7 +39,7 @@ namespace SelroVo.Ixnelia.App
             try
             {
                 //多重起動防止
-                if (!mutex.WaitOne(0, false))
+                if (!mutex.WaitOne(0, false) || !SubProcess.LockExec())
                 {
                     GmdLib.MessageBoxShow("すでにＹｏｕ助ちゃんが実行されています。", GmdLib.msgmode.INFORMATION);
 

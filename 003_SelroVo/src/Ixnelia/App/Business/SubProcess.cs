@@ -559,6 +559,30 @@ namespace SelroVo.Ixnelia.App.Business
         #region アップデート／初回起動処理
 
         /// <summary>
+        /// 起動中を示すロック（プロセスの終了で解放される）
+        /// </summary>
+        private static System.IO.FileStream execLock = null;
+
+        /// <summary>
+        /// 起動中のロックを取得する。別のプロセスで起動中の場合はfalse<para />
+        /// （Monoでは名前付きMutexがプロセス間で共有されないため、ファイルのロックで判定する）
+        /// </summary>
+        public static bool LockExec()
+        {
+            try
+            {
+                execLock = new System.IO.FileStream(System.IO.Path.Combine(DFCtrl.Common.GetSystemPath(DFCtrl.Common.PATHTYPE.BaseData), "exec.lock"),
+                    System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
+                execLock.Lock(0, 1);
+                return true;
+            }
+            catch (System.IO.IOException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
         /// 初めて起動する場合はnonfirstファイルが存在しない
         /// </summary>
         /// <returns></returns>
