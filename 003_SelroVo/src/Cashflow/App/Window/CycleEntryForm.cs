@@ -548,10 +548,11 @@ namespace SelroVo.Cashflow.App.Window
                     // Both copies hold the loaded pattern. _BeforeCycleData is what edits and
                     // deletes later use to find the old rows.
                     this._BeforeCycleData = frm.GetCycleData;
+                    this._BeforeCycleData.Months = (bool[])this._BeforeCycleData.Months.Clone();    // 月の変更が変更前のデータに及ばないようにする
                     this.SetLinkText(LNKMODE.ALL);
                     this.btnEntry.Enabled = true;
                     this.btnDelete.Enabled = true;
-                    this.lblMode.Text = "修 正";
+                    this.lblMode.LabelDispMode = SelroVo.Ixnelia.App.Control.usrModeLabel.dispmode.UPDATE;
 
                     // 参照ログ
                     Log.Cycle(Log.LogKbn.Reference, _CycleData.CycleId);

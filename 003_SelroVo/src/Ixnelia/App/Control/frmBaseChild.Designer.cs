@@ -40,12 +40,13 @@ namespace SelroVo.Ixnelia.App.Control
             this.pnlBaseBack.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlBaseBack.Location = new System.Drawing.Point(3, 3);
             this.pnlBaseBack.Name = "pnlBaseBack";
+            this.pnlBaseBack.Padding = new System.Windows.Forms.Padding(0, 0, 0, 10);
             this.pnlBaseBack.Size = new System.Drawing.Size(373, 252);
             this.pnlBaseBack.TabIndex = 0;
             // 
             // pnlBase
             // 
-            this.pnlBase.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlBase.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlBase.Location = new System.Drawing.Point(0, 0);
             this.pnlBase.Name = "pnlBase";
             this.pnlBase.Size = new System.Drawing.Size(373, 242);
