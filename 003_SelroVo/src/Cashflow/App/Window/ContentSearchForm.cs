@@ -291,7 +291,7 @@ namespace SelroVo.Cashflow.App.Window
             Dtgshow();
             // The new entry is found by the id the edit form reports. A row is selected only when
             // the grid has rows and the returned index is above 0.
-            int sel = GmdLib.GetSelectRow(frm.GetId, dtgNaiyou, (int)COL_NAIYO);
+            int sel = GmdLib.GetSelectRow(frm.GetId, dtgNaiyou, (int)COL_DATE);
             if (dtgNaiyou.RowCount > 0 && sel > 0)
             {
                 dtgNaiyou.CurrentCell = dtgNaiyou[0, sel];      //追加した行を選択
@@ -330,11 +330,11 @@ namespace SelroVo.Cashflow.App.Window
                 if (dtgNaiyou.Rows[RowsIndex].Cells[COL_DATE].Selected)
                 {
                     i = RowsIndex;
-                    // selectDt receives the content text and selectNaiyo the registration value;
+                    // selectDt receives the registration value and selectNaiyo the content text;
                     // the calling screen reads these two fields. If no row is selected, both keep
                     // their earlier values and the form stays open.
-                    selectDt = Convert.ToString(dtgNaiyou.Rows[i].Cells[COL_NAIYO].Value);          //内容
-                    selectNaiyo = Convert.ToString(dtgNaiyou.Rows[i].Cells[COL_DATE].Value);        //登録日付
+                    selectDt = Convert.ToString(dtgNaiyou.Rows[i].Cells[COL_DATE].Value);           //登録日付
+                    selectNaiyo = Convert.ToString(dtgNaiyou.Rows[i].Cells[COL_NAIYO].Value);       //内容
                     this.Close();
                 }
             }
@@ -396,9 +396,9 @@ namespace SelroVo.Cashflow.App.Window
 
                     NaiyoEntryForm frm = new NaiyoEntryForm();
                     // The edit form receives the content text in naiyokbn instead of "Add", and
-                    // the registration value in naiyo.
+                    // the same text in naiyo to show for editing.
                     naiyobn = Convert.ToString(dtgNaiyou.Rows[e.RowIndex].Cells[COL_NAIYO].Value);    //内容
-                    naiyo = Convert.ToString(dtgNaiyou.Rows[e.RowIndex].Cells[COL_DATE].Value);       //登録日付
+                    naiyo = Convert.ToString(dtgNaiyou.Rows[e.RowIndex].Cells[COL_NAIYO].Value);      //内容
                     frm.naiyokbn = naiyobn;
                     frm.naiyo = naiyo;
                     DialogResult retu = frm.ShowDialog(this);

@@ -1699,6 +1699,8 @@ namespace SelroVo.Cashflow.App.Window
         /// </summary>
         private void GridAreaClear()
         {
+            // 非表示の行（口座調整）の後ろに選択セルがあっても行を消せるよう、先に選択を外す
+            dtgData.CurrentCell = null;
             dtgData.RowCount = 0;
         }
 
@@ -1951,9 +1953,9 @@ namespace SelroVo.Cashflow.App.Window
 
             // Tags hold the combo values taken when the input area was last reset or loaded for
             // edit, so any difference means unsaved detail input.
-            if (!cmbDay.Tag.Equals(cmbDay.SelectedValue)) return true;
-            if (!cmbKouza.Tag.Equals(cmbKouza.SelectedValue)) return true;
-            if (!cmbNyuSyu.Tag.Equals(cmbNyuSyu.SelectedValue)) return true;
+            if (!Equals(cmbDay.Tag, cmbDay.SelectedValue)) return true;
+            if (!Equals(cmbKouza.Tag, cmbKouza.SelectedValue)) return true;
+            if (!Equals(cmbNyuSyu.Tag, cmbNyuSyu.SelectedValue)) return true;
             // The checkbox Tag holds the checked state as a bool that was set alongside it.
             bool zzz = bool.Parse(chkKingaku.Tag.ToString());
             if (zzz != chkKingaku.Checked) return true;
@@ -2131,6 +2133,8 @@ namespace SelroVo.Cashflow.App.Window
             dv.Sort = sort;
 
             decimal zandaka = 0;
+            // 件数は表示する行から数え直す
+            _datacnt = 0;
             for (int i = 0; i < dv.Count; i++)
             {
                 int rowindex = dtgData.Rows.Add();

@@ -294,7 +294,7 @@ namespace SelroVo.Cashflow.App.Window
             Dtgshow();
 
             //選択行の反映
-            var SelectRow = GmdLib.GetSelectRow(usrfrm0220.GetId, dtgTori, 2);
+            var SelectRow = GmdLib.GetSelectRow(usrfrm0220.GetId, dtgTori, COL_DATE);
             // The grid only moves the current cell when it has rows and the returned index is
             // above zero.
             if ((dtgTori.RowCount > 0) && (SelectRow > 0))
@@ -338,10 +338,10 @@ namespace SelroVo.Cashflow.App.Window
                 {
 
                     SelectIndex = i;
-                    // selectDt gets the column 2 value and selectTori gets the column 3 value. The
-                    // caller reads them after Close.
-                    selectDt = System.Convert.ToString(dtgTori.Rows[SelectIndex].Cells[2].Value);
-                    selectTori = System.Convert.ToString(dtgTori.Rows[SelectIndex].Cells[3].Value);
+                    // selectDt gets the registration date (column 3) and selectTori the partner name
+                    // (column 2). The caller reads them after Close.
+                    selectDt = System.Convert.ToString(dtgTori.Rows[SelectIndex].Cells[3].Value);
+                    selectTori = System.Convert.ToString(dtgTori.Rows[SelectIndex].Cells[2].Value);
                     this.Close();
 
                 }
@@ -411,7 +411,7 @@ namespace SelroVo.Cashflow.App.Window
                     // Column 2 is bound to DispData. Its text serves both as the key handed to the
                     // edit form and as the key for finding the row again after reload.
                     strID = System.Convert.ToString(dtgTori.Rows[e.RowIndex].Cells[COL_TORIHIKISAKI].Value);
-                    strDispData = System.Convert.ToString(dtgTori.Rows[e.RowIndex].Cells[COL_TORIHIKISAKI + 1].Value);
+                    strDispData = System.Convert.ToString(dtgTori.Rows[e.RowIndex].Cells[COL_TORIHIKISAKI].Value);
 
                     // 作成フォームにデータを表示させます
                     usrfrm0220.Torikbn = strID;
@@ -428,7 +428,7 @@ namespace SelroVo.Cashflow.App.Window
                 case COL_DELBTN:
                     string Mess="";
 
-                    Mess = dtgTori[3, e.RowIndex].Value.ToString() ;
+                    Mess = dtgTori[COL_TORIHIKISAKI, e.RowIndex].Value.ToString() ;
                   // Button2 is the default, so pressing Enter on the question does not delete
                   // anything.
                   DialogResult StrMess1 = SelroVo.Ixnelia.App.Common.GmdLib.MessageBoxShow("選択した情報を消します。いいですか？\n\n%1".Replace("%1", "取引先:" + Mess + ""), SelroVo.Ixnelia.App.Common.GmdLib.msgmode.QUESTION, MessageBoxDefaultButton.Button2);

@@ -74,7 +74,6 @@ namespace SelroVo.Cashflow.App.Window
             // 
             // frmBase
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(792, 566);
             this.Controls.Add(this.pnlBaseBack);
