@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using SelroVo.Cashflow.App.Window;
@@ -91,8 +90,8 @@ namespace SelroVo.Tests
         {
             Sheet s = RunReport(new CashFlowSimulationForm(), "btnExec", f =>
             {
-                Field<ComboBox>(f, "cboShukeiTani").SelectedValue = "1";
-                Field<Control>(f, "txtPrintDayE").Text = _m0.AddMonths(1).ToString("yyyyMM");
+                StartupTests.Get<ComboBox>(f, "cboShukeiTani").SelectedValue = "1";
+                StartupTests.Get<Control>(f, "txtPrintDayE").Text = _m0.AddMonths(1).ToString("yyyyMM");
             }).Single();
 
             // 月ごとに 22 列。区分 (1-10 日, 11-20 日, 21 日-末日) ごとに明細 3 行、入金計・出金計の行、繰越残高の行
@@ -111,7 +110,7 @@ namespace SelroVo.Tests
         {
             List<Sheet> sheets = RunReport(new AccountMonthlyReportForm(), "btnPrint", f =>
             {
-                DataGridView grid = Field<DataGridView>(f, "dtgZandaka");
+                DataGridView grid = StartupTests.Get<DataGridView>(f, "dtgZandaka");
                 grid[0, 0].Value = true;
                 grid[0, 1].Value = true;
             });
@@ -132,10 +131,10 @@ namespace SelroVo.Tests
             using (UiDriver ui = new UiDriver(DialogResult.OK))
             {
                 form.Show();
-                Field<Button>(form, "btnPrint").PerformClick();
+                StartupTests.Get<Button>(form, "btnPrint").PerformClick();
 
                 Assert.Equal(new[] { "印刷する対象の口座が選択されていません。\n必ず選択してください。" }, ui.Messages);
-                Assert.False(Field<BackgroundWorker>(form, "backgroundWorker1").IsBusy);
+                Assert.False(StartupTests.Get<BackgroundWorker>(form, "backgroundWorker1").IsBusy);
             }
             Assert.False(Directory.Exists(_shown));
         }
@@ -145,7 +144,7 @@ namespace SelroVo.Tests
         {
             Sheet s = RunReport(new CashFlowPrintForm(), "btnOutput", f =>
             {
-                Field<Control>(f, "txtEdate").Text = _m0.AddMonths(1).ToString("yyyy年MM月");
+                StartupTests.Get<Control>(f, "txtEdate").Text = _m0.AddMonths(1).ToString("yyyy年MM月");
             }).Single();
 
             // 月ごとに 6 列 (L 列から)。行は資金繰り項目マスタの順、最後の 3 行が当月収支・前月繰越・翌月繰越
@@ -169,18 +168,13 @@ namespace SelroVo.Tests
             {
                 form.Show();
                 fill(form);
-                Field<Button>(form, button).PerformClick();
-                BackgroundWorker worker = Field<BackgroundWorker>(form, "backgroundWorker1");
+                StartupTests.Get<Button>(form, button).PerformClick();
+                BackgroundWorker worker = StartupTests.Get<BackgroundWorker>(form, "backgroundWorker1");
                 Assert.True(UiDriver.WaitFor(() => !worker.IsBusy && form.Enabled && !Application.OpenForms.OfType<frmWait>().Any(), 30000));
                 Assert.Equal(1, ui.Pending);
             }
             string file = Assert.Single(Directory.GetFiles(_shown));
             return XDocument.Load(file).Root.Elements(Ss + "Worksheet").Select(ws => new Sheet(ws)).ToList();
-        }
-
-        private static T Field<T>(Form form, string name) where T : class
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         /// <summary>書き出されたシート: 名前、ページのヘッダー、(行, 列) のセルの値</summary>
