@@ -25,5 +25,13 @@ namespace SelroVo.Ixnelia.DFCtrl
         {
             return this.GetEnumerator();
         }
+
+        /// <summary>
+        /// 行の型
+        /// </summary>
+        protected override System.Type GetRowType()
+        {
+            return typeof(TRow);
+        }
     }
 }

@@ -42,11 +42,6 @@ namespace SelroVo.Ixnelia.CodeMasterCtrl
             {
                 return new ComboListRow(builder);
             }
-
-            protected override Type GetRowType()
-            {
-                return typeof(ComboListRow);
-            }
         }
 
         /// <summary>

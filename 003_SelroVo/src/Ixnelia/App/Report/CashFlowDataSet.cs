@@ -58,11 +58,6 @@ namespace SelroVo.Ixnelia.App.Report
             {
                 return new SumRecRow(builder);
             }
-
-            protected override Type GetRowType()
-            {
-                return typeof(SumRecRow);
-            }
         }
 
         /// <summary>
@@ -141,11 +136,6 @@ namespace SelroVo.Ixnelia.App.Report
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
             {
                 return new ReportDataRow(builder);
-            }
-
-            protected override Type GetRowType()
-            {
-                return typeof(ReportDataRow);
             }
         }
 

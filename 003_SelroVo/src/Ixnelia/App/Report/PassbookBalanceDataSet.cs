@@ -81,11 +81,6 @@ namespace SelroVo.Ixnelia.App.Report
             {
                 return new ReportDataRow(builder);
             }
-
-            protected override Type GetRowType()
-            {
-                return typeof(ReportDataRow);
-            }
         }
 
         /// <summary>

@@ -58,11 +58,6 @@ namespace SelroVo.Ixnelia.App.Report
             {
                 return new FieldsDataRow(builder);
             }
-
-            protected override Type GetRowType()
-            {
-                return typeof(FieldsDataRow);
-            }
         }
 
         /// <summary>
@@ -145,11 +140,6 @@ namespace SelroVo.Ixnelia.App.Report
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
             {
                 return new ReportDataRow(builder);
-            }
-
-            protected override Type GetRowType()
-            {
-                return typeof(ReportDataRow);
             }
         }
 
@@ -234,11 +224,6 @@ namespace SelroVo.Ixnelia.App.Report
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
             {
                 return new SumDataRow(builder);
-            }
-
-            protected override Type GetRowType()
-            {
-                return typeof(SumDataRow);
             }
         }
 

@@ -31,11 +31,6 @@ namespace SelroVo.Ixnelia.DFCtrl.IOTable
         {
             return new BUNRUI_MSTRow(builder);
         }
-
-        protected override Type GetRowType()
-        {
-            return typeof(BUNRUI_MSTRow);
-        }
     }
 
     /// <summary>

@@ -73,11 +73,6 @@ namespace SelroVo.Ixnelia.DFCtrl.IOTable
         {
             return new CYCLE_MSTRow(builder);
         }
-
-        protected override Type GetRowType()
-        {
-            return typeof(CYCLE_MSTRow);
-        }
     }
 
     /// <summary>

@@ -40,11 +40,6 @@ namespace SelroVo.Ixnelia.DFCtrl.IOTable
         {
             return new FAVO_MSTRow(builder);
         }
-
-        protected override Type GetRowType()
-        {
-            return typeof(FAVO_MSTRow);
-        }
     }
 
     /// <summary>

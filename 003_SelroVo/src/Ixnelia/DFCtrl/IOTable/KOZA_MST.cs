@@ -60,11 +60,6 @@ namespace SelroVo.Ixnelia.DFCtrl.IOTable
         {
             return new KOZA_MSTRow(builder);
         }
-
-        protected override Type GetRowType()
-        {
-            return typeof(KOZA_MSTRow);
-        }
     }
 
     /// <summary>

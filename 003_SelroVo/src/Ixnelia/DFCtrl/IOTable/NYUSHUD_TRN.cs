@@ -64,11 +64,6 @@ namespace SelroVo.Ixnelia.DFCtrl.IOTable
         {
             return new NYUSHUD_TRNRow(builder);
         }
-
-        protected override Type GetRowType()
-        {
-            return typeof(NYUSHUD_TRNRow);
-        }
     }
 
     /// <summary>

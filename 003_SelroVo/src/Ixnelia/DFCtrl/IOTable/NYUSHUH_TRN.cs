@@ -56,11 +56,6 @@ namespace SelroVo.Ixnelia.DFCtrl.IOTable
         {
             return new NYUSHUH_TRNRow(builder);
         }
-
-        protected override Type GetRowType()
-        {
-            return typeof(NYUSHUH_TRNRow);
-        }
     }
 
     /// <summary>
