@@ -23,6 +23,8 @@ namespace SelroVo.Tests
         {
             DFCommon.ProgramPath = Path.Combine(_root, "Bin") + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(DFCommon.ProgramPath);
+            // Every install the build lays out starts as the demo edition.
+            CopyShipped(Path.Combine("Data", new DemoCtrl().FileName), DFCommon.PATHTYPE.Data);
         }
 
         /// <summary>Copies a file shipped in 003_SelroVo/install/ into the layout folder.</summary>
@@ -158,7 +160,8 @@ namespace SelroVo.Tests
             row.Naiyo = "売上";
             new CashInOutController().InsertNyushuDetail("202401", row);
 
-            string[] files = Directory.GetFiles(DFCommon.GetSystemPath(DFCommon.PATHTYPE.Data), "*", SearchOption.AllDirectories);
+            string[] files = Directory.GetFiles(DFCommon.GetSystemPath(DFCommon.PATHTYPE.Data), "*", SearchOption.AllDirectories)
+                                      .Where(f => Path.GetFileName(f) != new DemoCtrl().FileName).ToArray();
             Assert.Equal(3, files.Length);      // user data, auto numbers, the month's details
             foreach (string file in files)
             {
@@ -199,18 +202,6 @@ namespace SelroVo.Tests
             Assert.Equal(name, bunrui.GetWindowName(def));
             bunrui.GetDefaultData(9, out def, out name);
             Assert.Equal("", def + name);
-        }
-
-        [Fact]
-        public void DemoMarkerMakesDemoEdition()
-        {
-            Assert.False(AppLib.IsDemo());
-            Assert.Equal(0, AppLib.GetDemoSaveCnt());
-
-            _install.CopyShipped(Path.Combine("Data", new DemoCtrl().FileName), DFCommon.PATHTYPE.Data);
-            Assert.True(AppLib.IsDemo());
-            Assert.Equal(new DemoCtrl().SaveCnt, AppLib.GetDemoSaveCnt());
-            Assert.True(AppLib.GetDemoSaveCnt() > 0);
         }
 
         [Fact]

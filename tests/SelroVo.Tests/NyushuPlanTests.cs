@@ -304,7 +304,6 @@ namespace SelroVo.Tests
         [Fact]
         public void EmptyRequiredFieldAndDemoLimitAreRefusedWithTheFormsMessages()
         {
-            File.WriteAllText(DFCommon.GetSystemPath(DFCommon.PATHTYPE.DATA) + new DemoCtrl().FileName, "");
             int limit = AppLib.GetDemoSaveCnt();
             // The month already shows its balance row and all but three of the rows the demo allows.
             for (int i = 0; i < limit - 3; i++)

@@ -37,7 +37,6 @@ namespace SelroVo.Tests
         [Fact]
         public void FirstStartRunsSetupThenLoginAndMenuAndMarksTheFirstRunDone()
         {
-            File.WriteAllText(DFCommon.GetSystemPath(DFCommon.PATHTYPE.DATA) + new DemoCtrl().FileName, "");
             Action<Form> user = f =>
             {
                 Get<TextBox>(f, "txtName").Text = "山田商店";
@@ -116,7 +115,6 @@ namespace SelroVo.Tests
         [Fact]
         public void LicenseKeyFormRefusesAWrongKeyAndTheDemoEditionStays()
         {
-            File.WriteAllText(DFCommon.GetSystemPath(DFCommon.PATHTYPE.DATA) + new DemoCtrl().FileName, "");
             using (LicenseKeyForm key = new LicenseKeyForm())
             using (UiDriver ui = new UiDriver((Action<Form>)(f =>
             {

@@ -25,9 +25,12 @@ namespace SelroVo.Tests
             {
                 stubs = Path.GetDirectoryName(stubs.TrimEnd(Path.DirectorySeparatorChar));
             }
+            string demo = Path.Combine(stubs, "003_SelroVo", "install", "Data", "demo");
             stubs = Path.Combine(stubs, "out", "UpdateServer");
 
             Directory.CreateDirectory(Bin);
+            Directory.CreateDirectory(Path.Combine(root, "Data"));
+            File.Copy(demo, Path.Combine(root, "Data", "demo"));     // the install is the demo edition
             Directory.CreateDirectory(Path.Combine(root, "Log"));
             Directory.CreateDirectory(Server);
             string exe = typeof(Update).Assembly.Location;
