@@ -11,6 +11,22 @@ namespace SelroVo.Ixnelia.DFCtrl
     public abstract class TypedTable<TRow> : DataTable, IEnumerable<TRow> where TRow : DataRow
     {
         /// <summary>
+        /// 行数
+        /// </summary>
+        public int Count
+        {
+            get { return this.Rows.Count; }
+        }
+
+        /// <summary>
+        /// 行の取得
+        /// </summary>
+        public TRow this[int index]
+        {
+            get { return (TRow)this.Rows[index]; }
+        }
+
+        /// <summary>
         /// 行の列挙
         /// </summary>
         public IEnumerator<TRow> GetEnumerator()

@@ -41,22 +41,6 @@ namespace SelroVo.Ixnelia.App.Report
             }
 
             /// <summary>
-            /// 行数
-            /// </summary>
-            public int Count
-            {
-                get { return this.Rows.Count; }
-            }
-
-            /// <summary>
-            /// 行の取得
-            /// </summary>
-            public ReportDataRow this[int index]
-            {
-                get { return (ReportDataRow)this.Rows[index]; }
-            }
-
-            /// <summary>
             /// 新しい行の作成
             /// </summary>
             public ReportDataRow NewReportDataRow()

@@ -185,22 +185,6 @@ namespace SelroVo.Ixnelia.App.Report
             }
 
             /// <summary>
-            /// 行数
-            /// </summary>
-            public int Count
-            {
-                get { return this.Rows.Count; }
-            }
-
-            /// <summary>
-            /// 行の取得
-            /// </summary>
-            public SumDataRow this[int index]
-            {
-                get { return (SumDataRow)this.Rows[index]; }
-            }
-
-            /// <summary>
             /// 新しい行の作成
             /// </summary>
             public SumDataRow NewSumDataRow()

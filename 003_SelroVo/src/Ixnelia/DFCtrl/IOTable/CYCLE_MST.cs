@@ -41,22 +41,6 @@ namespace SelroVo.Ixnelia.DFCtrl.IOTable
         }
 
         /// <summary>
-        /// 行数
-        /// </summary>
-        public int Count
-        {
-            get { return this.Rows.Count; }
-        }
-
-        /// <summary>
-        /// 行の取得
-        /// </summary>
-        public CYCLE_MSTRow this[int index]
-        {
-            get { return (CYCLE_MSTRow)this.Rows[index]; }
-        }
-
-        /// <summary>
         /// 新しい行の作成
         /// </summary>
         public CYCLE_MSTRow NewCYCLE_MSTRow()

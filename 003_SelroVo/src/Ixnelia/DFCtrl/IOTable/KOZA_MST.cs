@@ -28,22 +28,6 @@ namespace SelroVo.Ixnelia.DFCtrl.IOTable
         }
 
         /// <summary>
-        /// 行数
-        /// </summary>
-        public int Count
-        {
-            get { return this.Rows.Count; }
-        }
-
-        /// <summary>
-        /// 行の取得
-        /// </summary>
-        public KOZA_MSTRow this[int index]
-        {
-            get { return (KOZA_MSTRow)this.Rows[index]; }
-        }
-
-        /// <summary>
         /// 新しい行の作成
         /// </summary>
         public KOZA_MSTRow NewKOZA_MSTRow()

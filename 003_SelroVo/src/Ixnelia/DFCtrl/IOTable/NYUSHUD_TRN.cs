@@ -32,22 +32,6 @@ namespace SelroVo.Ixnelia.DFCtrl.IOTable
         }
 
         /// <summary>
-        /// 行数
-        /// </summary>
-        public int Count
-        {
-            get { return this.Rows.Count; }
-        }
-
-        /// <summary>
-        /// 行の取得
-        /// </summary>
-        public NYUSHUD_TRNRow this[int index]
-        {
-            get { return (NYUSHUD_TRNRow)this.Rows[index]; }
-        }
-
-        /// <summary>
         /// 新しい行の作成
         /// </summary>
         public NYUSHUD_TRNRow NewNYUSHUD_TRNRow()

@@ -24,22 +24,6 @@ namespace SelroVo.Ixnelia.DFCtrl.IOTable
         }
 
         /// <summary>
-        /// 行数
-        /// </summary>
-        public int Count
-        {
-            get { return this.Rows.Count; }
-        }
-
-        /// <summary>
-        /// 行の取得
-        /// </summary>
-        public NYUSHUH_TRNRow this[int index]
-        {
-            get { return (NYUSHUH_TRNRow)this.Rows[index]; }
-        }
-
-        /// <summary>
         /// 新しい行の作成
         /// </summary>
         public NYUSHUH_TRNRow NewNYUSHUH_TRNRow()
