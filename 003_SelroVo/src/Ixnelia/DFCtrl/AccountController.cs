@@ -175,12 +175,7 @@ namespace SelroVo.Ixnelia.DFCtrl
             int kozaId = row.KozaID;
             if (kozaId <= 0 || Find(table, kozaId) != null)
             {
-                int maxId = 0;
-                foreach (KOZA_MSTRow r in table)
-                {
-                    maxId = Math.Max(maxId, r.KozaID);
-                }
-                kozaId = new AutoNo().GetNextNo("KozaID", maxId);
+                kozaId = new AutoNo().GetNextNo("KozaID", table);
             }
 
             KOZA_MSTRow newrow = table.NewKOZA_MSTRow();

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 
 namespace SelroVo.Ixnelia.DFCtrl
 {
@@ -19,13 +20,20 @@ namespace SelroVo.Ixnelia.DFCtrl
         /// 次の番号を採番する（使用済みの番号より大きい番号を返し、すぐに保存する）
         /// </summary>
         /// <param name="key">採番の種類</param>
-        /// <param name="lastUsed">保存されているデータで使用済みの最大の番号</param>
-        internal int GetNextNo(string key, int lastUsed)
+        /// <param name="used">保存されているデータ（列名は採番の種類と同じ、その最大の番号は使用済み）。無ければ null</param>
+        internal int GetNextNo(string key, DataTable used)
         {
             int last;
             int.TryParse(SettingFile.GetValue(FILE_NAME, key), out last);
+            if (used != null)
+            {
+                foreach (DataRow r in used.Rows)
+                {
+                    last = Math.Max(last, (int)r[key]);
+                }
+            }
 
-            int next = Math.Max(last, lastUsed) + 1;
+            int next = last + 1;
             SettingFile.SetValue(FILE_NAME, key, next.ToString());
 
             return next;

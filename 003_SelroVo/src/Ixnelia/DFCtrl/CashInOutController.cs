@@ -88,7 +88,7 @@ namespace SelroVo.Ixnelia.DFCtrl
             newrow.YYYYMM = yyyymm;
             if (newrow.DetailID.Trim().Length == 0)
             {
-                newrow.DetailID = new AutoNo().GetNextNo("DetailID", 0).ToString();
+                newrow.DetailID = new AutoNo().GetNextNo("DetailID", null).ToString();
             }
             table.Rows.Add(newrow);
 

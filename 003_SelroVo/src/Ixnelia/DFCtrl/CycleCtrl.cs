@@ -47,12 +47,7 @@ namespace SelroVo.Ixnelia.DFCtrl
         {
             CYCLE_MSTDataTable table = GetCycle();
 
-            int maxId = 0;
-            foreach (CYCLE_MSTRow r in table)
-            {
-                maxId = Math.Max(maxId, r.CycleID);
-            }
-            int cycleId = new AutoNo().GetNextNo("CycleID", maxId);
+            int cycleId = new AutoNo().GetNextNo("CycleID", table);
 
             CYCLE_MSTRow newrow = table.NewCYCLE_MSTRow();
             DataFile.CopyValues(row, newrow);
