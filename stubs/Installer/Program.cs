@@ -40,7 +40,7 @@ namespace SelroVo.Stubs.Installer
 
             if (exitCode == 0)
             {
-                File.WriteAllText(Path.Combine(verChkPath, "chkver"), ver.Major + "." + ver.Minor + ver.Build + Environment.NewLine);
+                File.WriteAllText(Path.Combine(verChkPath, "chkver"), ver.Major + "." + ver.Minor.ToString("00000") + ver.Build.ToString("00000") + Environment.NewLine);
 
                 string exePath = Path.Combine(binPath, "VersionCheck.exe");
                 if (File.Exists(exePath))

@@ -316,7 +316,7 @@ namespace SelroVo.Tests
                     Enter(form, 2, AppLib.NYUSHUKBN.NYUKIN, "一件目", _cash, 1000m);
                     Enter(form, 3, AppLib.NYUSHUKBN.NYUKIN, "二件目", _cash, 1000m);
                     Enter(form, 4, AppLib.NYUSHUKBN.NYUKIN, "三件目", _cash, 1000m);
-                    Assert.Equal(new[] { "日にちは必須です。\n必ず入力してください。", "デモ版の為、" + limit + "件以上の登録はできません。" }, ui.Messages);
+                    Assert.Equal(new[] { "日にちは必須です。\u3000\u3000\n必ず入力してください。", "デモ版の為、" + limit + "件以上の登録はできません。" }, ui.Messages);
                 }
                 Assert.Equal(limit, Get<DataGridView>(form, "dtgData").RowCount);
             }

@@ -133,7 +133,7 @@ namespace SelroVo.Tests
                 form.Show();
                 StartupTests.Get<Button>(form, "btnPrint").PerformClick();
 
-                Assert.Equal(new[] { "印刷する対象の口座が選択されていません。\n必ず選択してください。" }, ui.Messages);
+                Assert.Equal(new[] { "印刷する対象の口座が選択されていません。\n必ず選択してください。" + new string('\u3000', 9) }, ui.Messages);
                 Assert.False(StartupTests.Get<BackgroundWorker>(form, "backgroundWorker1").IsBusy);
             }
             Assert.False(Directory.Exists(_shown));

@@ -1,6 +1,9 @@
 using System;
+using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using SelroVo.VersionCheck;
 using Xunit;
 
@@ -9,8 +12,8 @@ namespace SelroVo.Tests
     /// <summary>
     /// VersionCheck.exe のチェック・ダウンロード・インストール。<para />
     /// テストごとに一時インストールフォルダ (Bin, Log) を作り、本物の exe を mono で起動して VerChk フォルダとログを見る。
-    /// 更新サーバーは file:/// のフォルダで、stand-in のインストーラ (out/UpdateServer/setup.exe, 1.0.1) と chkver_new (1.01) を置く。
-    /// 本体 exe は VersionCheck.exe の写し (版 1.0.0、現在バージョン 1.00)。
+    /// 更新サーバーは file:/// のフォルダで、stand-in のインストーラ (out/UpdateServer/setup.exe, 1.0.1) と chkver_new (1.0000000001) を置く。
+    /// 本体 exe は VersionCheck.exe の写し (版 1.0.0、現在バージョン 1.0000000000)。
     /// </summary>
     public class VersionCheckTests : IDisposable
     {
@@ -80,7 +83,7 @@ namespace SelroVo.Tests
         {
             Run();
 
-            Assert.Equal("1.00", File.ReadAllText(VerChk("chkver")).Trim());
+            Assert.Equal("1.0000000000", File.ReadAllText(VerChk("chkver")).Trim());
             Assert.Equal(DateTime.Now.ToString("yyyy/MM/dd"), File.ReadAllText(VerChk("chkymd")).Trim());
             Assert.True(File.Exists(VerChk("setup.exe")));
             Assert.True(File.Exists(VerChk("downloaded")));
@@ -88,9 +91,63 @@ namespace SelroVo.Tests
         }
 
         [Fact]
+        public void CheckDue_TwoDigitMinorOnServer_IsNewerThanInstalledOne()
+        {
+            //本体 exe を版 1.9.0 にし、サーバーは 1.10.0 を出す
+            string exe = Path.Combine(Bin, Const("GmdLib", "APPLICATION_EXE"));
+            File.Delete(exe);
+            CompilerResults cr = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
+                new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe },
+                "[assembly: System.Reflection.AssemblyFileVersion(\"1.9.0\")] class P { static void Main() { } }");
+            Assert.False(cr.Errors.HasErrors);
+            File.WriteAllText(Path.Combine(Server, "chkver_new"), "1.0001000000\n");
+
+            Run();
+
+            Assert.True(File.Exists(VerChk("setup.exe")));
+            Assert.True(File.Exists(VerChk("downloaded")));
+            Assert.Equal("1.0000900000", File.ReadAllText(VerChk("chkver")).Trim());
+        }
+
+        [Fact]
+        public void DownloadFails_StateNotComplete_NextCheckDownloadsAgain()
+        {
+            File.Move(Path.Combine(Server, "setup.exe"), Path.Combine(root, "setup.exe"));
+
+            Run();
+
+            Assert.False(File.Exists(VerChk("setup.exe")));
+            Assert.False(File.Exists(VerChk("downloaded")));
+            Assert.False(File.Exists(VerChk("downloading")));
+
+            File.Move(Path.Combine(root, "setup.exe"), Path.Combine(Server, "setup.exe"));
+            File.Delete(VerChk("chkymd"));
+
+            Run();
+
+            Assert.True(File.Exists(VerChk("setup.exe")));
+            Assert.True(File.Exists(VerChk("downloaded")));
+        }
+
+        [Fact]
+        public void GetSelectRow_EmptyKeyCell_SkippedInBothCopies()
+        {
+            DataGridView grid = new DataGridView();
+            grid.Columns.Add("key", "key");
+            grid.Rows.Add(new object[] { null });
+            grid.Rows.Add("A");
+            foreach (Assembly asm in new[] { typeof(Update).Assembly, typeof(SelroVo.Ixnelia.App.Program).Assembly })
+            {
+                MethodInfo m = asm.GetType("SelroVo.Ixnelia.App.Common.GmdLib").GetMethod("GetSelectRow");
+                Assert.Equal(1, m.Invoke(null, new object[] { "A", grid, 0 }));
+                Assert.Equal(0, m.Invoke(null, new object[] { "Z", grid, 0 }));     // なければ最初の表示行
+            }
+        }
+
+        [Fact]
         public void CheckDue_SameVersionOnServer_DownloadsNothing()
         {
-            File.WriteAllText(Path.Combine(Server, "chkver_new"), "1.00\n");
+            File.WriteAllText(Path.Combine(Server, "chkver_new"), "1.0000000000\n");
 
             Run();
 

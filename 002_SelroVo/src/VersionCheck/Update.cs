@@ -174,8 +174,9 @@ namespace SelroVo.VersionCheck
                 sVersion = "";
                 sVersion += fvi.FileMajorPart.ToString();
                 sVersion += ".";
-                sVersion += fvi.FileMinorPart.ToString();
-                sVersion += fvi.FileBuildPart.ToString();
+                //マイナー・ビルド番号は桁数をそろえる（桁数が違っても数値の大小がバージョンの順になるように）
+                sVersion += fvi.FileMinorPart.ToString("00000");
+                sVersion += fvi.FileBuildPart.ToString("00000");
 
                 sw = null;
                 sw = new StreamWriter(sFilePath, false);
@@ -350,6 +351,7 @@ namespace SelroVo.VersionCheck
                 {
                     Common.OutputLog(MsgConst.Update.MSG_INF0007);//バージョンアップは正常終了しませんでした。
                 }
+                objProc.Dispose();
 
                 Common.OutputLog(MsgConst.Update.MSG_INF0006.Replace("%1", sLogPath));//{0}に更新結果を記録しました。
 
@@ -393,6 +395,7 @@ namespace SelroVo.VersionCheck
         internal static void Download()
         {
             bool blComplete = false;
+            bool blDownloading = false;
 
             try
             {
@@ -414,13 +417,13 @@ namespace SelroVo.VersionCheck
                 //DLファイルを作成し状態を確認できるようにダウンロード中として扱う
                 SetDownloadState(DLSTATE.DOWNLOADING);
 
-                blComplete = true;
+                blDownloading = true;
 
                 //ファイルが不正な状態であるかもしれないため、一旦ファイルを削除
                 DownloadTempDelete();
 
                 //再度ダウンロードを行う
-                DownloadNewFile();
+                blComplete = DownloadNewFile();
 
             }
             catch (Exception ex)
@@ -432,6 +435,12 @@ namespace SelroVo.VersionCheck
                 if (blComplete == true)
                 {
                     SetDownloadState(DLSTATE.COMPLEATE);
+                }
+                else if (blDownloading == true)
+                {
+                    //ダウンロードに失敗した場合は途中のファイルを削除し、次回のチェックで再度ダウンロードする
+                    DownloadTempDelete();
+                    SetDownloadState(DLSTATE.NONE);
                 }
             }
 
@@ -472,7 +481,8 @@ namespace SelroVo.VersionCheck
         /// <summary>
         /// 新規のファイルをダウンロード
         /// </summary>
-        private static void DownloadNewFile()
+        /// <returns>成否[true:成功/false:失敗]</returns>
+        private static bool DownloadNewFile()
         {
             string sFilePath;
             string sFtpPath;
@@ -483,7 +493,7 @@ namespace SelroVo.VersionCheck
 
             if (!Common.DownloadFile(sFtpPath, sFilePath))
             {
-                return;
+                return false;
             }
 
             //サーバーバージョンファイルダウンロード
@@ -493,6 +503,8 @@ namespace SelroVo.VersionCheck
             if (!Common.DownloadFile(sFtpPath, sFilePath))
             {
 			}
+
+            return true;
         }
 
         /// <summary>

@@ -281,7 +281,7 @@ namespace SelroVo.Ixnelia.App.Common
             //各行の最大長を取得
             int i = 0;
             string[] lines = value.Split(char.Parse("\n"));
-            for (int j = 1; j < lines.Length; j++)
+            for (int j = 0; j < lines.Length; j++)
             {
                 if (i < lines[j].Length)
                 {
@@ -289,7 +289,7 @@ namespace SelroVo.Ixnelia.App.Common
                 }
             }
             //全行を整形
-            for (int j = 1; j < lines.Length; j++)
+            for (int j = 0; j < lines.Length; j++)
             {
                 lines[j] = lines[j].PadRight(i, char.Parse("　"));
             }
@@ -363,7 +363,7 @@ namespace SelroVo.Ixnelia.App.Common
 
             for (int i = 0; i < target.RowCount; i++)
             {
-                if ((target[keycol, i].Value).Equals(value))
+                if (object.Equals(target[keycol, i].Value, value))
                 {
                     irowindx = i;
                     break;

@@ -286,13 +286,11 @@ namespace SelroVo.Ixnelia.App.Common
 
 			string[] buf = value.Split(char.Parse("\n"));
 			string rtn;
-			// The loop starts at 1, so the first line is neither measured nor padded. Only the
-			// second and later lines are aligned to each other.
-			for(int cnt=1;cnt<buf.Length; cnt++)
+			for(int cnt=0;cnt<buf.Length; cnt++)
 			{
 				if (maxlen < buf[cnt].Length) maxlen = buf[cnt].Length;
 			}
-			for(int cnt=1;cnt<buf.Length; cnt++)
+			for(int cnt=0;cnt<buf.Length; cnt++)
 			{
 				buf[cnt] = buf[cnt].PadRight(maxlen,char.Parse("\u3000"));
 			}
@@ -346,9 +344,9 @@ namespace SelroVo.Ixnelia.App.Common
 			int rc = -1;
 			for (int cnt=0;cnt<target.RowCount;cnt++)
 			{
-				// Every cell in keycol must hold a value, because Equals is called on it. Equals
-				// also compares boxed types, so an int key never matches a long cell.
-				if (target[keycol,cnt].Value.Equals(value))
+				// An empty cell (such as the new row) never matches. Equals also compares boxed
+				// types, so an int key never matches a long cell.
+				if (object.Equals(target[keycol,cnt].Value, value))
 				{
 					rc = cnt;
 					break;
