@@ -47,18 +47,100 @@ namespace SelroVo.Tests
             }
         }
 
-        /// <summary>Presses the edit column of the account's row in frm0051.</summary>
-        private static void EditRow(Form form, string dispName)
+        /// <summary>Presses a button column (default: edit in frm0051) of the account's row.</summary>
+        private static void EditRow(Form form, string dispName, int nameColumn = 1, int column = 0)
         {
             DataGridView grid = StartupTests.Get<DataGridView>(form, "dtgData");
             foreach (DataGridViewRow row in grid.Rows)
             {
-                if (dispName.Equals(row.Cells[1].Value))
+                if (dispName.Equals(row.Cells[nameColumn].Value))
                 {
                     form.GetType().GetMethod("dtgData_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(0, row.Index) });
+                        .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(column, row.Index) });
+                    return;
                 }
             }
+        }
+
+        private static KOZA_MSTRow Koza(string dispName)
+        {
+            return new AccountController().GetKozaList().Single(k => k.KozaDispName == dispName);
+        }
+
+        [Fact]
+        public void SetupAccountsDeleteOnlyWhenConfirmedAndTakeTheirStartBalanceAlong()
+        {
+            KOZA_MSTRow old = DataLayerTests.NewKoza("旧口座", "200001");
+            old.UseEnableTo = "200001";
+            new AccountController().Add(old);
+            Action<Form> closed = f => StartupTests.Click(f, "btnEnd");
+            using (AccountSettingsForm form = new AccountSettingsForm())
+            using (UiDriver ui = new UiDriver(DialogResult.Yes, DialogResult.OK, DialogResult.Yes, DialogResult.OK, DialogResult.No,
+                                              DialogResult.Yes, DialogResult.OK, DialogResult.Yes, DialogResult.OK, DialogResult.No, closed))
+            {
+                form.Show();
+                Action<string, string> add = (name, zandaka) =>
+                {
+                    StartupTests.Get<TextBox>(form, "txtGinkoName").Text = name;
+                    StartupTests.Get<TextBox>(form, "txtDispName").Text = name;
+                    StartupTests.Get<ComboBox>(form, "cmbSyurui").SelectedValue = "0";
+                    StartupTests.Get<TextBox>(form, "txtKozaNo").Text = "1234567";
+                    StartupTests.Get<TextBox>(form, "txtZandaka").Text = zandaka;
+                    StartupTests.Click(form, "btnEntry");
+                };
+                add("A銀行", "500000");
+                add("B銀行", "1000");
+                EditRow(form, "A銀行", 2, 0);     // delete, answered No
+                add("C銀行", "2000");
+                Assert.Equal("A銀行", Koza("A銀行").GinkoName);
+                Assert.Equal("C銀行", Koza("C銀行").GinkoName);
+
+                int id = Koza("A銀行").KozaID;
+                EditRow(form, "A銀行", 2, 0);     // delete, answered Yes
+                Assert.DoesNotContain(new CashInOutController().GetNyushuDetail("200001"), d => d.KozaID == id);
+                Assert.Contains(new CashInOutController().GetNyushuDetail("200001"), d => d.KozaID == Koza("B銀行").KozaID);
+
+                // Staying after the unsaved-input question, the closed account still opens.
+                StartupTests.Get<TextBox>(form, "txtMeigi").Text = "山田";
+                StartupTests.Get<TextBox>(form, "txtMeigi").Modified = true;
+                StartupTests.Click(form, "btnEnd");
+                EditRow(form, "旧口座", 2, 1);
+                Assert.Equal(0, ui.Pending);
+                Assert.True(form.Visible);
+            }
+        }
+
+        [Fact]
+        public void EditedAccountKeepsItsIdAndALaterStartChecksEveryMonthLeftBehind()
+        {
+            KOZA_MSTRow old = DataLayerTests.NewKoza("旧口座", _ym);
+            old.UseEnableTo = _ym;
+            new AccountController().Add(old);
+            int spare = new AccountController().Add(DataLayerTests.NewKoza("予備", _ym));
+            NYUSHUD_TRNRow plan = new NYUSHUD_TRNDataTable().NewNYUSHUD_TRNRow();
+            plan.DataType = "0";
+            plan.KozaID = spare;
+            new CashInOutController().InsertNyushuDetail(_ym, plan);
+            Action<Form> accounts = f =>
+            {
+                StartupTests.Get<CheckBox>(f, "chkAllDsp").Checked = true;
+                EditRow(f, "現金");
+                StartupTests.Get<TextBox>(f, "txtSitenName").Text = "本店";
+                EditRow(f, "旧口座");
+                StartupTests.Click(f, "btnEntry");
+
+                EditRow(f, "予備");
+                StartupTests.Get<MaskedTextBox>(f, "txtYukoFrom").Text = DateTime.Today.AddMonths(3).ToString("yyyyMM");
+                StartupTests.Click(f, "btnEntry");
+                StartupTests.Click(f, "btnEnd");
+            };
+            Action<Form> closed = f => StartupTests.Click(f, "btnEnd");
+
+            List<string> messages = OnUserInfo("btnKoza", accounts, closed, DialogResult.Yes, DialogResult.OK, DialogResult.OK);
+
+            Assert.Equal(new[] { "本店", "" }, new[] { Koza("現金").GinkoShitenName, Koza("旧口座").GinkoShitenName });
+            Assert.Contains("入出金の計画の明細（" + DateTime.Today.ToString("yyyy年MM月") + "）", messages[2]);
+            Assert.Equal(_ym, Koza("予備").UseEnableFrom);
         }
 
         [Fact]

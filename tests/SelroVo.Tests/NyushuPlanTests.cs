@@ -302,6 +302,31 @@ namespace SelroVo.Tests
         }
 
         [Fact]
+        public void RowChangedToPaymentKeepsOnlyThePaymentAndStaysInItsMonthWhenAnotherIsTypedAndRefused()
+        {
+            Insert(Ym(2), 3, "0", _cash, 1000m, "翌月の入金");
+            using (NyushuPlanForm form = Open())
+            {
+                Enter(form, 5, AppLib.NYUSHUKBN.NYUKIN, "A商事", _bank, 50000m);
+                CellClick(form, "dtgData", "dtgData_CellClick", 1, Row(form, "dtgData", 3, "A商事"));
+                Get<ComboBox>(form, "cmbNyuSyu").SelectedValue = ((int)AppLib.NYUSHUKBN.SYUKIN).ToString();
+                Get<TextBox>(form, "txtKingaku").Text = "20000";
+                Click(form, "btnUpdate");
+                Assert.Equal("580,000", Get<Label>(form, "lblGetuMatu").Text);
+
+                // The month typed is refused at the unsaved-input question; the rows are saved in their own month.
+                Get<MaskedTextBox>(form, "txtSyoriYM").Text = Ym(2);
+                using (new UiDriver(DialogResult.No))
+                    form.GetType().GetMethod("txtSyoriYM_Validating", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                Save(form);
+            }
+            NYUSHUD_TRNRow row = new CashInOutController().GetNyushuDetail(Ym(1)).Rows.Cast<NYUSHUD_TRNRow>().Single();
+            Assert.Equal(new object[] { "A商事", 0m, 20000m }, new object[] { row.TorihikiSaki, row.NyukinGaku, row.ShukinGaku });
+            Assert.Equal("翌月の入金", new CashInOutController().GetNyushuDetail(Ym(2)).Rows.Cast<NYUSHUD_TRNRow>().Single().Naiyo);
+        }
+
+        [Fact]
         public void EmptyRequiredFieldAndDemoLimitAreRefusedWithTheFormsMessages()
         {
             int limit = AppLib.GetDemoSaveCnt();

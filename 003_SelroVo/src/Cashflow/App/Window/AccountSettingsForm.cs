@@ -123,8 +123,11 @@ namespace SelroVo.Cashflow.App.Window
                         e.Cancel = true;
                     }
                 }
-                // メモリの解放
-                this._kozamstview = null;
+                // メモリの解放（閉じるのを取りやめた場合は、画面で引き続き使う）
+                if (!e.Cancel)
+                {
+                    this._kozamstview = null;
+                }
             }
             catch (Exception ex)
             {
@@ -816,11 +819,12 @@ namespace SelroVo.Cashflow.App.Window
         /// <param name="rowidx">表示行№</param>
         private void UpdateStartProc(int rowidx)
         {
-            this._updKozaId = GmdLib.ObjectToInt(this.dtgData[COL_KOZAID, rowidx].Value);
+            int kozaId = GmdLib.ObjectToInt(this.dtgData[COL_KOZAID, rowidx].Value);
             // An account with no end month is edited in place in the input area. One with an end
-            // month opens AccountInfoForm instead.
+            // month opens AccountInfoForm instead and leaves the account being edited as it is.
             if (this.dtgData[COL_YUKOED, rowidx].Value.ToString().Length == 0)
             {
+                this._updKozaId = kozaId;
                 //----表示用の口座情報を新規入力エリアに移動
                 this.txtGinkoName.Text     = this.dtgData[COL_GINKNM, rowidx].Value.ToString();
                 this.txtSitenName.Text     = this.dtgData[COL_SITENM, rowidx].Value.ToString();
@@ -850,7 +854,7 @@ namespace SelroVo.Cashflow.App.Window
 
             //----指定行データ取り出し
             string rowfilter;
-            rowfilter = "KozaID='" + this._updKozaId.ToString() + "'";
+            rowfilter = "KozaID='" + kozaId.ToString() + "'";
             this._kozamstview.RowFilter = rowfilter;
             
             if (this._kozamstview.Count >= 0) 
@@ -879,7 +883,7 @@ namespace SelroVo.Cashflow.App.Window
         /// <param name="rowno">表示行№</param>
         private void DeleteRowProc(int rowno)
         {
-            _updKozaId = GmdLib.ObjectToInt(this.dtgData[COL_KOZAID, rowno].Value);
+            int kozaId = GmdLib.ObjectToInt(this.dtgData[COL_KOZAID, rowno].Value);
             string dispName = this.dtgData[COL_DISPNM, rowno].Value.ToString();
             string qmsg;
             qmsg = "表示名：" + dispName;
@@ -895,21 +899,25 @@ namespace SelroVo.Cashflow.App.Window
             {
                 return;
             }
+            _updKozaId = kozaId;
 
             // The grid row is removed before the data. GridReDisplay rebuilds the grid from the
-            // database afterwards anyway.
+            // database afterwards, also when the delete fails.
             this.dtgData.Rows.RemoveAt(rowno);
 
             //-----グリッドの口座情報削除
-            string nenGetu = AppLib.GetSysdate().ToString("yyyyMM");
+            // The start balance is saved under the same fixed year-month as in btnEntry_Click.
+            string nenGetu = "200001";
 
             //データ削除
             if (!this.DataDelete_Kouza(nenGetu))
             {
+                this.GridReDisplay();
                 return;
             }
             if (!this.DataSave_NyuShuDetail(nenGetu, MODE.DEL))
             {
+                this.GridReDisplay();
                 return;
             }
             //オペレーションログ

@@ -841,13 +841,14 @@ namespace SelroVo.Cashflow.App.Window
             {
                 string syoriym = txtSyoriYM.TextNonSlash;
                 // Validating runs on every focus change, so do nothing if the month has not
-                // changed. _syoriym is updated before the prompts, so cancelling does not prompt
-                // again for the same value.
+                // changed. Cancelling at a prompt puts the displayed month back, so the rows
+                // shown are never saved under the month typed.
                 if (syoriym == _syoriym) return;
 
+                string dispym = _syoriym;
                 _syoriym = syoriym;
 
-                if (!JudgeInputEnd()) return; // 入力終了チェック
+                if (!JudgeInputEnd()) { txtSyoriYM.Text = _syoriym = dispym; return; } // 入力終了チェック
 
                 if (JudgeInputtingMeisai())
                 {
@@ -857,7 +858,7 @@ namespace SelroVo.Cashflow.App.Window
                           + "保存せず、このまま続行しますか？"
                         , GmdLib.msgmode.QUESTION, MessageBoxDefaultButton.Button2
                         );
-                    if (flg != DialogResult.Yes) return;
+                    if (flg != DialogResult.Yes) { txtSyoriYM.Text = _syoriym = dispym; return; }
                 }
 
                 // 年月がからの場合は、処理しない。
@@ -1959,7 +1960,7 @@ namespace SelroVo.Cashflow.App.Window
             // The checkbox Tag holds the checked state as a bool that was set alongside it.
             bool zzz = bool.Parse(chkKingaku.Tag.ToString());
             if (zzz != chkKingaku.Checked) return true;
-            if (0 < _updaterowidx) { return true; }
+            if (0 <= _updaterowidx) { return true; }
 
             return false;
         }
@@ -1998,14 +1999,17 @@ namespace SelroVo.Cashflow.App.Window
                             dr[COLNM + COL_NAIYSTR] = txtNaiyo.Text;						//内容
                             dr[COLNM + COL_KOUZANM] = cmbKouza.Text;						//口座名称
                             // Only the column matching the chosen type is written. A receipt fills
-                            // COL_6, and a payment fills COL_7.
+                            // COL_6, and a payment fills COL_7; the other column is emptied, so an
+                            // edited row keeps no amount of its old type.
                             switch (nyukinSyukin)
                             {
                                 case (int)AppLib.NYUSHUKBN.NYUKIN:
                                     dr[COLNM + COL_NYU_KIN] = GmdLib.NumberToString(txtKingaku.GetDecimal);	    //入金
+                                    dr[COLNM + COL_SHU_KIN] = DBNull.Value;
                                     break;
                                 case (int)AppLib.NYUSHUKBN.SYUKIN:
                                     dr[COLNM + COL_SHU_KIN] = GmdLib.NumberToString(txtKingaku.GetDecimal);	    //出金
+                                    dr[COLNM + COL_NYU_KIN] = DBNull.Value;
                                     break;
                             }
                             dr[COLNM + COL_MEMOSTR] = txtMemo.Text;					//メモ

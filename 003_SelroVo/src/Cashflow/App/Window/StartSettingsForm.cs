@@ -178,6 +178,7 @@ namespace SelroVo.Cashflow.App.Window {
 					}
 				}
 			} catch (Exception ex) {
+				ret = false;
 				string message = "エラーが発生しました！！\n\n＜エラー内容＞\n%1";
 				message = message.Replace("%1", ex.Message);
 				GmdLib.MessageBoxShow(message, GmdLib.msgmode.ERROR);
@@ -202,7 +203,7 @@ namespace SelroVo.Cashflow.App.Window {
 		/// <param name="yyyymm">記録年月</param>
 		private bool DataSave_NyushuPlan(string beforeym, string yyyymm, decimal sougaku) {
 			CashInOutController ctrl = new CashInOutController();
-			SelroVo.Ixnelia.DFCtrl.IOTable.NYUSHUD_TRNDataTable undoTable = ctrl.GetNyushuDetail(beforeym);
+			SelroVo.Ixnelia.DFCtrl.IOTable.NYUSHUD_TRNDataTable undoTable = ctrl.GetNyushuDetail(yyyymm);
 			bool ret = false;
 
 			try {

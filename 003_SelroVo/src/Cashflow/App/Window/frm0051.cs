@@ -915,8 +915,8 @@ namespace SelroVo.Cashflow.App.Window
                 {//入出金の明細がある場合はエラー
                     //ただし、使用開始が変更できない口座（導入時に登録したもの:KozaMstのSetupFlg=1）は除く
                     string usedym = ""; 
-                    // An interval of -1 checks a single month: the month before the new start
-                    // month. The loop breaks once the month goes below that starting point.
+                    // An interval of -1 scans back from the month before the new start month down
+                    // to the start month loaded for editing.
                     if (IsExist_Nyushu_Plan(txtYukoFrom.TextNonSlash, txtBeforeYukoFrom.TextNonSlash, -1, out usedym))
                     {
                         string msg = "情報の変更設定ができません。\n\n" +
@@ -937,12 +937,14 @@ namespace SelroVo.Cashflow.App.Window
         /// </summary>
         private void UpdateStartProc(int rowidx)
         {
-            _updKozaId = GmdLib.ObjectToInt(dtgData[COL_KOZAID, rowidx].Value);
+            int kozaId = GmdLib.ObjectToInt(dtgData[COL_KOZAID, rowidx].Value);
 
             // An empty end month means the account is open, and its values are loaded for editing.
-            // A closed account instead opens read-only in AccountInfoForm.
+            // A closed account instead opens read-only in AccountInfoForm and leaves the account
+            // being edited as it is.
             if (dtgData[COL_YUKOED, rowidx].Value.ToString().Length == 0)
             {
+                _updKozaId = kozaId;
                 //解約していない口座情報
                 txtGinkoName.Text = dtgData[COL_GINKNM, rowidx].Value.ToString();
                 txtSitenName.Text = dtgData[COL_SITENM, rowidx].Value.ToString();
@@ -978,7 +980,7 @@ namespace SelroVo.Cashflow.App.Window
 
                 return;
             }
-            string rowfilter = "KozaID='" + _updKozaId + "'";
+            string rowfilter = "KozaID='" + kozaId + "'";
             _kozamstview.RowFilter = rowfilter;
             if (0 <= _kozamstview.Count)
             {
@@ -1215,7 +1217,7 @@ namespace SelroVo.Cashflow.App.Window
                     usedym = i.ToString("yyyy年MM月");
                     return true;
                 }
-                if (i < edDT)
+                if (i.ToString("yyyyMM").CompareTo(endyyyymm) <= 0)
                 {
                     break;
                 }
