@@ -161,6 +161,61 @@ namespace SelroVo.Tests
         }
 
         [Fact]
+        public void FailedBackupKeepsTheEarlierOneAndRestoreGoesPastALeftoverRestoreFolder()
+        {
+            new UserCtrl().UserName = "バックアップ前";
+            string data = DFCommon.GetSystemPath(DFCommon.PATHTYPE.Data);
+            string bkdata = DFCommon.GetSystemPath(DFCommon.PATHTYPE.BaseData) + "bkdata";
+            using (frm0000 menu = new frm0000())
+            {
+                menu.Show();
+                using (new UiDriver(DialogResult.Yes, DialogResult.OK))
+                {
+                    Click(menu, "btnBackup");
+                }
+                byte[] good = File.ReadAllBytes(bkdata);
+                // A data file that another program holds open makes the zip fail part way.
+                using (new FileStream(data + "held", FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                using (UiDriver ui = new UiDriver(DialogResult.Yes, DialogResult.OK))
+                {
+                    Click(menu, "btnBackup");
+                    Assert.Equal("処理が異常終了しました！！", ui.Messages[1]);
+                }
+                Assert.Equal(good, File.ReadAllBytes(bkdata));
+
+                // The folder an earlier restore could not delete.
+                Directory.CreateDirectory(data.TrimEnd(Path.DirectorySeparatorChar) + "_restore");
+                new UserCtrl().UserName = "バックアップ後";
+                using (UiDriver ui = new UiDriver(DialogResult.Yes, DialogResult.No, DialogResult.OK))
+                {
+                    Click(menu, "btnRestore");
+                    Assert.Equal("復元処理が正常に終了しました。", ui.Messages[2]);
+                }
+                SelroVo.Ixnelia.App.Program.IsRestart = false;
+            }
+            Assert.Equal("バックアップ前", new UserCtrl().UserName);
+        }
+
+        [Fact]
+        public void StartSettingsTakeTheStartDayWhileNoStartIsStored()
+        {
+            KOZA_MSTRow koza = DataLayerTests.NewKoza("普通預金", "");
+            koza.SetupFlg = "1";
+            new AccountController().Add(koza);
+            string day = DateTime.Today.ToString("yyyyMM01");
+            using (StartSettingsForm form = new StartSettingsForm())
+            using (UiDriver ui = new UiDriver(DialogResult.Yes))
+            {
+                form.Show();
+                Get<MaskedTextBox>(form, "txtStartDay").Text = day;
+                Click(form, "btnEntry");
+                Assert.Equal(0, ui.Pending);
+            }
+            Assert.Equal(day, new SystemDataCtrl().SystemUseYMD);
+            Assert.Equal(DateTime.Today.ToString("yyyyMM"), new AccountController().GetKozaList()[0].UseEnableFrom);
+        }
+
+        [Fact]
         public void ExitPrunesOldLogsAndSetupWorkDataAndSwapsInTheNewUpdater()
         {
             string log = DFCommon.GetSystemPath(DFCommon.PATHTYPE.Log);
@@ -181,6 +236,12 @@ namespace SelroVo.Tests
             Assert.False(Directory.Exists(DFCommon.GetSystemPath(DFCommon.PATHTYPE.Data) + "2000"));
             Assert.Equal("new", File.ReadAllText(bin + "VersionCheck.exe"));
             Assert.False(File.Exists(bin + "_VersionCheck.exe"));
+
+            // The new updater is put in place also when the current one is missing.
+            File.Delete(bin + "VersionCheck.exe");
+            File.WriteAllText(bin + "_VersionCheck.exe", "newer");
+            SubProcess.ChangeUpdatePG();
+            Assert.Equal("newer", File.ReadAllText(bin + "VersionCheck.exe"));
         }
     }
 }

@@ -213,7 +213,7 @@ namespace SelroVo.Ixnelia.App.Business
                     string strfilter = "";
                     //計算対象：指定月の入金予定表の調整行を除いた集計結果
                     strfilter = "DataType<>'" + ((int)NyushuPlanDataType.Yobi2).ToString() + "'";
-                    strfilter += " AND DataType<>'" + ((int)NyushuPlanDataType.Yobi3).ToString() + "'";
+                    strfilter += " AND DataType<>'" + ((int)NyushuPlanDataType.Yobi4).ToString() + "'";
 
                     detailgaku += GmdLib.ObjectToDecimal(dt.Compute("SUM(NyukinGaku)", strfilter));
                     detailgaku -= GmdLib.ObjectToDecimal(dt.Compute("SUM(ShukinGaku)", strfilter));
@@ -265,7 +265,7 @@ namespace SelroVo.Ixnelia.App.Business
                     }
                     Datas = cntNyushu.GetNyushuDetail(targetym); //調整行を含めて取得
                     strfilter = "DataType<>'" + ((int)NyushuPlanDataType.Yobi2).ToString() + "'";
-                    strfilter += " AND DataType<>'" + ((int)NyushuPlanDataType.Yobi3).ToString() + "'";
+                    strfilter += " AND DataType<>'" + ((int)NyushuPlanDataType.Yobi4).ToString() + "'";
 
                     decimal zandatmp = 0;
                     foreach (DFCtrl.IOTable.KOZA_MSTRow row in Koza.Rows)
@@ -399,7 +399,10 @@ namespace SelroVo.Ixnelia.App.Business
                 {
                     //失敗した場合に以前のファイルを戻す
                     if (hasfile)
+                    {
+                        System.IO.File.Delete(zipfile);     //作りかけのファイルを消す
                         System.IO.File.Move(System.IO.Path.GetDirectoryName(zipfile) + datefile, zipfile);
+                    }
                 }
                 catch (Exception exx)
                 {
@@ -453,6 +456,9 @@ namespace SelroVo.Ixnelia.App.Business
                 if (System.IO.Directory.Exists(basefolder))
                     System.IO.Directory.Delete(basefolder, true);
                 System.IO.Directory.CreateDirectory(basefolder);
+                //以前のリストアで消せなかった退避フォルダがあれば削除する
+                if (System.IO.Directory.Exists(tmpfolder))
+                    System.IO.Directory.Delete(tmpfolder, true);
 
                 ICSharpCode.SharpZipLib.Zip.FastZip zip = new ICSharpCode.SharpZipLib.Zip.FastZip();
                 zip.ExtractZip(zipfile, basefolder, "");
@@ -646,9 +652,10 @@ namespace SelroVo.Ixnelia.App.Business
             }
             try
             {
-                // A leftover verchk_BK.exe, or a missing VersionCheck.exe, makes this Move throw.
-                // _VersionCheck.exe then stays, so the swap is tried again on the next call.
-                System.IO.File.Move(path, path_BK);   //現状のアップデーターを退避
+                // A leftover verchk_BK.exe makes this Move throw. _VersionCheck.exe then stays, so
+                // the swap is tried again on the next call. A missing VersionCheck.exe is not moved.
+                if (System.IO.File.Exists(path))
+                    System.IO.File.Move(path, path_BK);   //現状のアップデーターを退避
                 System.IO.File.Move(path_, path);     //最新のアップデーターを移動
                 System.IO.File.Delete(path_BK);       //退避済み(元VersionCheck.exe)を削除
             }

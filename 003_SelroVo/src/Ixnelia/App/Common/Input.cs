@@ -9,26 +9,26 @@ namespace SelroVo.Ixnelia.App.Common
 
         /// <summary>
         /// Returns false only when yyyymm, read as a number, is smaller than the system start month
-        /// as yyyyMM. The same month passes, and an empty start setting passes everything. yyyymm
-        /// must be all digits, or Convert.ToInt64 throws.
+        /// as yyyyMM. The same month passes, and an empty start setting passes everything (with an
+        /// empty SystemUseYm). yyyymm must be all digits, or Convert.ToInt64 throws.
         /// </summary>
         public static bool IsAfterSystemUseday(string yyyymm, out string SystemUseYm)
         {
             //システム利用年月旬の取得
             SystemDataCtrl DfsysData = new SystemDataCtrl();
             string strSystemUseym = DfsysData.SystemUseYMD;  //システム利用年月（西暦６桁（YYYYMM））
-            DateTime dtSystemUseym = DateTime.Parse(GmdLib.StrYmdToSlashStr(strSystemUseym));
-
-            // Set before any return, so the caller can always show it in an error message.
-            SystemUseYm = dtSystemUseym.ToString("yyyy年MM月"); //西暦を日本語表記に変換（エラー表示用）
-
-
 
             //未入力チェック　未入力の場合はOKで
+            SystemUseYm = "";
             if (strSystemUseym.Trim().Length == 0)
             {
                 return true;
             }
+
+            DateTime dtSystemUseym = DateTime.Parse(GmdLib.StrYmdToSlashStr(strSystemUseym));
+
+            // Set before any other return, so the caller can show it in an error message.
+            SystemUseYm = dtSystemUseym.ToString("yyyy年MM月"); //西暦を日本語表記に変換（エラー表示用）
 
             Int64 intSystemUseym = Convert.ToInt64(dtSystemUseym.ToString("yyyyMM"));        //システム基本日時型をInt型へ型変換
 
@@ -56,15 +56,17 @@ namespace SelroVo.Ixnelia.App.Common
             //システム利用年月旬の取得
             SystemDataCtrl DfsysData = new SystemDataCtrl();
             string strSystemUseym = DfsysData.SystemUseYMD;  //システム利用年月（西暦６桁（YYYYMM））
-            DateTime dtSystemUseYmd = DateTime.Parse(GmdLib.StrYmdToSlashStr(strSystemUseym));
-
-            SystemUseYmd = dtSystemUseYmd.ToString("yyyy年MM月dd日"); //西暦を日本語表記に変換（エラー表示用）
 
             //未入力チェック　未入力の場合はOKで
+            SystemUseYmd = "";
             if (strSystemUseym.Trim().Length == 0)
             {
                 return true;
             }
+
+            DateTime dtSystemUseYmd = DateTime.Parse(GmdLib.StrYmdToSlashStr(strSystemUseym));
+
+            SystemUseYmd = dtSystemUseYmd.ToString("yyyy年MM月dd日"); //西暦を日本語表記に変換（エラー表示用）
 
             DateTime dtInputYmd = DateTime.Parse(GmdLib.StrYmdToSlashStr(ymd));
             if (dtInputYmd < dtSystemUseYmd)
