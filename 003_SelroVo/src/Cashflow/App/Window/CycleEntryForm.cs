@@ -1101,11 +1101,10 @@ namespace SelroVo.Cashflow.App.Window
                 viewstr += "取引先・・・" + _CycleData.Torihiki;
                 viewstr += "\n内 容・・・" + _CycleData.Naiyo;
                 viewstr += "\n口 座・・・" + _CycleData.KozaName;
-                viewstr += "\n資金繰り項目･･･" + _CycleData.SikinName;
+                viewstr += "\n資金繰り項目・・・" + _CycleData.SikinName;
                 viewstr += "\nメ モ・・・" + _CycleData.Memo;
-                // The assembled text always contains the labels, so it is never empty after Trim
-                // and LNK_STR06 is not put here. Its label for the category also differs from
-                // LNK_STR06's.
+                // The assembled text always contains the labels, so it is never empty after Trim.
+                // With nothing entered it equals LNK_STR06, which the save check compares with.
                 if (viewstr.Trim().Length == 0)
                 {
                     viewstr = LNK_STR06;
@@ -1291,8 +1290,11 @@ namespace SelroVo.Cashflow.App.Window
                 //
                 if (!this._CycleData.IsInsert)
                 {
-                    // 入出金を削除
-                    this.DataDelete_NyuShuDetail(this._BeforeCycleData);
+                    // 入出金を削除（失敗時は新しい明細を追加しない）
+                    if (!this.DataDelete_NyuShuDetail(this._BeforeCycleData))
+                    {
+                        return false;
+                    }
                 }
 
                 // システム日付取得

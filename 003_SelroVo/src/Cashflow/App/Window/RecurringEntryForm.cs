@@ -1010,7 +1010,8 @@ namespace SelroVo.Cashflow.App.Window {
                             return false;
                         }
                         DateTime sysdate = AppLib.GetSysdate();
-                        // The start month must fall strictly before the system date plus the input
+                        sysdate = new DateTime(sysdate.Year, sysdate.Month, 1);     // 月初に揃える
+                        // The start month must fall strictly before the system month plus the input
                         // interval in months. For example, a system date in 2012/04 with an
                         // interval of 12 rejects a start of 2013/04 or later.
                         DateTime yyyymmModeED = sysdate.AddMonths(AppLib.GetIntervalMonthEd(AppLib.INTERVALMODE.INPUT));
@@ -1019,9 +1020,9 @@ namespace SelroVo.Cashflow.App.Window {
                             this.txtYukoFrom.Focus();
                             return false;
                         }
-                        // The end month is limited separately, to strictly before the system date
+                        // The end month is limited separately, to strictly before the system month
                         // plus the cycle interval in years.
-                        yyyymmModeED = AppLib.GetSysdate().AddYears(AppLib.GetIntervalYearEd(AppLib.INTERVALMODE.CYCLE));
+                        yyyymmModeED = sysdate.AddYears(AppLib.GetIntervalYearEd(AppLib.INTERVALMODE.CYCLE));
                         if (this.txtYukoTo.GetDateTime >= yyyymmModeED) {
                             GmdLib.MessageBoxShow("%1より後は、指定できません。".Replace("%1", yyyymmModeED.ToString("yyyy年MM月")), GmdLib.msgmode.EXCLAMATION);
                             this.txtYukoTo.Focus();

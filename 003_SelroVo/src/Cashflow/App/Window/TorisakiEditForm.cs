@@ -73,9 +73,9 @@ namespace SelroVo.Cashflow.App.Window
         private void btnSave_Click(object sender, EventArgs e)
         {
             // 必須チェック
-            if (txtTori.Text.Length == 0)
+            if (txtTori.Text.Trim().Length == 0)
             {
-                // Only an empty name is rejected. A name made only of spaces passes this check.
+                // An empty name or one made only of spaces is rejected.
                 string msg = "%1は必須です。\n必ず入力してください。".Replace("%1", "取引先");
 
                 // 取引先は必須です。

@@ -400,7 +400,7 @@ namespace SelroVo.Cashflow.App.Window
 					//----------------------
 					KEIJOZAIMU keizai = KEIJOZAIMU.NONE;		//経常財務
 					int top = -1;
-					TreeNode[] rootnode = new TreeNode[] { null };						//大分類ノード
+					TreeNode[] rootnode = new TreeNode[0];						//大分類ノード
 					TreeNode tn = null;													//中分類ノード
 
 					//ソート済みなので大分類区分の変化する箇所でノードをたてる

@@ -191,14 +191,16 @@ namespace SelroVo.Ixnelia.App.Common
 			}
 			else
 			{
-				ComboDt = new ComboData.ComboListDataTable();
+				ComboData.ComboListDataTable wkDt = new ComboData.ComboListDataTable();
 
 				//実行ディレクトリから読込
 				FileInfo f = new FileInfo(Assembly.GetExecutingAssembly().Location);
 				string dir = f.DirectoryName;
 
 				dir += @"\" + XmlFileName;
-				ComboDt.ReadXml(dir);
+				wkDt.ReadXml(dir);
+				// 読込に成功した時だけ保持する（失敗時は次回も読み直す）
+				ComboDt = wkDt;
 			}
 
 		}
@@ -277,7 +279,7 @@ namespace SelroVo.Ixnelia.App.Common
 				dr.BeginEdit();
 				dr[FIELD_TYPE] = System.Convert.ToInt32(ComboType.DAYSTR);
 
-				if (yyyyMM.Length == 0)
+				if (yyyyMM.Trim().Length == 0)
 				{
 					//99日は抜き表す値として固定で使おう
 					dr[FIELD_CODE] = GmdLib.NumberToString(99, "00");

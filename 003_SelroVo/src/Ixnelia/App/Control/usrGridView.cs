@@ -178,7 +178,7 @@ namespace SelroVo.Ixnelia.App.Control
 
                 // 小数点付き
                 case INPUTTYPE.DOUBLE:
-                    // Same rules as integer columns, with 'n' also accepted.
+                    // Same rules as integer columns, with the decimal point '.' also accepted.
                     switch (e.KeyChar)
                     {
                         case '-':
@@ -188,7 +188,7 @@ namespace SelroVo.Ixnelia.App.Control
 
                             break;
 
-                        // マイナス、バックスペース、数字と'n'以外はキャンセル
+                        // マイナス、バックスペース、数字と'.'以外はキャンセル
                         case (char)Keys.Back:
                         case '0':
                         case '1':
@@ -200,7 +200,7 @@ namespace SelroVo.Ixnelia.App.Control
                         case '7':
                         case '8':
                         case '9':
-                        case 'n':
+                        case '.':
                             break;
                         default:
                             e.Handled = true;
