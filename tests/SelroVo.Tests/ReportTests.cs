@@ -157,6 +157,38 @@ namespace SelroVo.Tests
             Assert.EndsWith("\n山田商店", s.Header);
         }
 
+        [Fact]
+        public void Reports_WhenTheBackgroundWorkFails_ShowTheErrorMessageAndStayUsable()
+        {
+            Assert.Equal(new[] { "処理が異常終了しました！！" }, RunFailing(new AccountMonthlyReportForm(), "btnPrint", f =>
+            {
+                StartupTests.Get<DataGridView>(f, "dtgZandaka")[0, 0].Value = true;
+            }));
+            Assert.Equal(new[] { "処理が異常終了しました！！" }, RunFailing(new CashFlowSimulationForm(), "btnExec", f =>
+            {
+                StartupTests.Get<ComboBox>(f, "cboShukeiTani").SelectedValue = "1";
+            }));
+        }
+
+        /// <summary>
+        /// RunReport と同じに進めるが、バックグラウンドの処理はデータや印刷の障害で例外になる (画面の処理のあとに例外を投げる処理を足す)。
+        /// 出たメッセージを返す
+        /// </summary>
+        private static IEnumerable<string> RunFailing(Form form, string button, Action<Form> fill)
+        {
+            using (form)
+            using (UiDriver ui = new UiDriver(DialogResult.OK))
+            {
+                form.Show();
+                fill(form);
+                BackgroundWorker worker = StartupTests.Get<BackgroundWorker>(form, "backgroundWorker1");
+                worker.DoWork += (s, e) => { throw new IOException("プリンターの障害"); };
+                StartupTests.Get<Button>(form, button).PerformClick();
+                Assert.True(UiDriver.WaitFor(() => !worker.IsBusy && ui.Pending == 0 && form.Enabled && !Application.OpenForms.OfType<frmWait>().Any(), 30000));
+                return ui.Messages.Select(m => m.TrimEnd('\u3000')).ToList();
+            }
+        }
+
         /// <summary>
         /// 画面を開いて入力し、ボタンを押して、待機ウィンドウが閉じるまで待つ。メッセージの箱は出ない。
         /// 表示されたブックのシートを返す

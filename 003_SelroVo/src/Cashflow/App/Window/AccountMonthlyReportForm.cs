@@ -212,6 +212,15 @@ namespace SelroVo.Cashflow.App.Window
 		{
 			SubProcess.WaitWindow_Close();
 
+			// エラー時は e.Result を読まない
+			if (e.Error != null)
+			{
+				Log.SystemError(e.Error);
+				GmdLib.MessageBoxShow("処理が異常終了しました！！",
+					GmdLib.msgmode.ERROR);
+				return;
+			}
+
 			REPORT_PARAM em = (REPORT_PARAM)e.Result;
 		
 			// 印刷ログ出力
@@ -261,6 +270,7 @@ namespace SelroVo.Cashflow.App.Window
 				{
 					GmdLib.MessageBoxShow("正しい日付を入力してください。", GmdLib.msgmode.EXCLAMATION);
 					txtDate.Focus();
+					e.Cancel = true;
 					return;
 				}
 				this.defdtg();
@@ -284,6 +294,8 @@ namespace SelroVo.Cashflow.App.Window
 			decimal decZanGoukei = 0;
 			// 該当データクリア
 			this.dtgZandaka.RowCount = 0;
+			lblSummary.Text = "0";
+			dtgZandaka.Columns[COL_ZANDAKA].CellTemplate.ToolTipText = txtDate.Text + "末の実績残高です";
 
 			// 口座マスタ登録件数取得
 			IOTable.KOZA_MSTDataTable dt = Kozadt.GetKozaListMoreZan(txtDate.TextNonSlash, true);

@@ -388,6 +388,14 @@ namespace SelroVo.Cashflow.App.Window
 				this.Enabled = true;
 				Cursor.Current = Cursors.Default;
 
+				// エラー時は e.Result を読まない
+				if (e.Error != null)
+				{
+					Log.SystemError(e.Error);
+					GmdLib.MessageBoxShow("処理が異常終了しました！！", Common.GmdLib.msgmode.ERROR);
+					return;
+				}
+
 				REPORT_PARAM param = (REPORT_PARAM)e.Result;
 				// A false result means no cash in/out rows were found. In that case nothing is
 				// logged.

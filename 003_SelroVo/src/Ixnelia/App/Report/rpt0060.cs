@@ -624,6 +624,9 @@ namespace SelroVo.Ixnelia.App.Report
 
             foreach (rpt0060Ds.FieldsDataRow dr in tbl)
             {
+                // 前の行の範囲を解放してから取り直す
+                SelroVo.MelsaNix.Common.RangeClose(ref range);
+                SelroVo.MelsaNix.Common.RangeClose(ref rangebase);
                 i++;
                 shikinBunrui.GetKeijoZaimuKbn(dr.BunruiCode);
                 string nyuShuType = shikinBunrui.GetNyushuType(dr.BunruiCode);
