@@ -178,8 +178,8 @@ namespace SelroVo.Cashflow.App.Window {
     private void btnSave_Click(object sender, EventArgs e) {
 
       //入力チェック（未入力が無い）
-      if (txtNaiyo.Text.Length == 0) {
-        // Only an empty box is rejected, so whitespace-only text is saved.
+      if (txtNaiyo.Text.Trim().Length == 0) {
+        // An empty box or one holding only spaces is rejected.
         GmdLib.MessageBoxShow("%1は必須です。\n必ず入力してください。".Replace("%1","内容"), GmdLib.msgmode.EXCLAMATION,MessageBoxDefaultButton.Button1);
         ActiveControl = txtNaiyo;
         return;
