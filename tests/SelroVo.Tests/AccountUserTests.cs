@@ -162,7 +162,7 @@ namespace SelroVo.Tests
 
                 // While a recurring entry, a planned entry after this month or a balance uses the
                 // account, the close is refused.
-                int id = new AccountController().GetKozaList().Single(k => k.KozaDispName == "予備").KozaID;
+                int id = Koza("予備").KozaID;
                 string next = DateTime.Today.AddMonths(1).ToString("yyyyMM");
                 Action close = () => { EditRow(f, "予備"); StartupTests.Click(f, "btnDelete"); };
                 CYCLE_MSTRow cycle = new CYCLE_MSTDataTable().NewCYCLE_MSTRow();
@@ -196,7 +196,7 @@ namespace SelroVo.Tests
             List<string> messages = OnUserInfo("btnKoza", accounts, DialogResult.Yes, DialogResult.OK, DialogResult.Yes, DialogResult.OK,
                        DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.Yes, DialogResult.OK, closed);
 
-            KOZA_MSTRow koza = new AccountController().GetKozaList().Single(k => k.KozaDispName == "予備");
+            KOZA_MSTRow koza = Koza("予備");
             Assert.Equal(new object[] { "B銀行", "本店", "0", "7654321", _ym, _ym, "0" },
                          new object[] { koza.GinkoName, koza.GinkoShitenName, koza.KozaType, koza.KozaNumber, koza.UseEnableFrom, koza.UseEnableTo, koza.SetupFlg });
             Assert.All(messages.GetRange(4, 3), m => Assert.StartsWith("使用不可の設定ができません。", m));
