@@ -43,8 +43,7 @@ namespace SelroVo.MelsaNix
         /// <returns>Excel Workbook</returns>
         public static Excel._Workbook BookAdd(Excel.Application objapp, int sheetcount)
         {
-            Excel.Workbook objbook = null;
-            objbook = objapp.Workbooks.Add(Missing.Value);
+            Excel.Workbook objbook = objapp.Workbooks.Add(Missing.Value);
 
             // A sheetcount of zero or less keeps the sheets the new workbook starts with, so the
             // one-argument overload never deletes a sheet.
@@ -56,9 +55,8 @@ namespace SelroVo.MelsaNix
                 // default sheets and sheetcount 1 deletes sheets 3 and 2.
                 for (int i = objbook.Sheets.Count; sheetcount < i; --i)
                 {
-                    // Sheet collections are 1-based; the index is boxed to object because the
-                    // interop indexer takes a variant.
-                    objsheet = (Excel._Worksheet)objbook.Sheets[(object)(i)];
+                    // Sheet collections are 1-based.
+                    objsheet = (Excel._Worksheet)objbook.Sheets[i];
                     objsheet.Delete();
                 }
             }
@@ -170,7 +168,7 @@ namespace SelroVo.MelsaNix
                 Excel._Worksheet objsheet;
                 for (int i = 1; i <= objbook.Sheets.Count; i++)
                 {
-                    objsheet = (Excel._Worksheet)objbook.Sheets[(object)(i)];
+                    objsheet = (Excel._Worksheet)objbook.Sheets[i];
                     // The name match uses ordinary string equality, so it is case-sensitive; the
                     // first match wins when names repeat.
                     if (objsheet.Name == sheetname)
@@ -198,7 +196,7 @@ namespace SelroVo.MelsaNix
         private static Excel.Range GetRangeTeigi(Excel._Workbook objbook, string cellname)
         {
             // Uses the first sheet of the workbook as the default sheet name.
-            Excel._Worksheet objsheet = (Excel._Worksheet)objbook.Sheets[(object)(1)];
+            Excel._Worksheet objsheet = (Excel._Worksheet)objbook.Sheets[1];
             return GetRangeTeigi(objbook, cellname, objsheet.Name);
         }
         /// <summary>
