@@ -21,39 +21,39 @@ namespace SelroVo.VersionCheck
 
         internal static string GetFolderPath( PATHTYPE typ )
         {
-            FileInfo cl = new FileInfo( Assembly.GetExecutingAssembly().Location );
+            FileInfo assemblyFile = new FileInfo( Assembly.GetExecutingAssembly().Location );
             
-            string folerPath = string.Empty;
+            string folderPath = string.Empty;
             // Every path ends with a backslash, so callers can append a file name directly; the
             // relative folders step up one level from the assembly folder.
-            folerPath = cl.DirectoryName + @"\";
+            folderPath = assemblyFile.DirectoryName + @"\";
             switch( typ )
             {
                 case PATHTYPE.UPDATE:
-                    folerPath = folerPath + PATH_VERCHKFOLDER;
+                    folderPath = folderPath + PATH_VERCHKFOLDER;
                     break;
 
                 case PATHTYPE.BACKUP:
-                    folerPath = folerPath + PATH_VERCHKFOLDER + @"Backup\";
+                    folderPath = folderPath + PATH_VERCHKFOLDER + @"Backup\";
                     break;
 
                 case PATHTYPE.BIN:
-                    folerPath = folerPath + @"";
+                    folderPath = folderPath + @"";
                     break;
 
                 case PATHTYPE.DATA:
-                    folerPath = folerPath + PATH_DATAFOLDER;
+                    folderPath = folderPath + PATH_DATAFOLDER;
                     break;
 
                 case PATHTYPE.LOG:
-                    folerPath = folerPath + PATH_LOGFOLDER;
+                    folderPath = folderPath + PATH_LOGFOLDER;
                     break;
             
                 // An unlisted PATHTYPE falls back to the assembly folder, the same as BIN.
                 default:
                     break;
             }
-            return folerPath;
+            return folderPath;
         }
 
         /// <summary>

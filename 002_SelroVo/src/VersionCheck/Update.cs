@@ -168,17 +168,15 @@ namespace SelroVo.VersionCheck
                 }
 
                 sBasePath = Common.GetFolderPath(Common.PATHTYPE.BIN);
-                sBasePath = sBasePath + "Yousuke.exe";
+                sBasePath = sBasePath + GmdLib.APPLICATION_EXE;
                 fvi = FileVersionInfo.GetVersionInfo(sBasePath);
 
-                sVersion = "";
                 sVersion += fvi.FileMajorPart.ToString();
                 sVersion += ".";
                 //マイナー・ビルド番号は桁数をそろえる（桁数が違っても数値の大小がバージョンの順になるように）
                 sVersion += fvi.FileMinorPart.ToString("00000");
                 sVersion += fvi.FileBuildPart.ToString("00000");
 
-                sw = null;
                 sw = new StreamWriter(sFilePath, false);
 
                 sw.WriteLine(sVersion);
@@ -307,11 +305,10 @@ namespace SelroVo.VersionCheck
                 //最新バージョンの情報出力
                 FileVersionInfo fvi = FileVersionInfo.GetVersionInfo(sFilePath);
 
-                sVerInfo = "";
                 sVerInfo += verchk_zipfile;
                 sVerInfo = sVerInfo + " " + fvi.ProductName.Trim();
                 sVerInfo = sVerInfo + " " + fvi.ProductVersion.Trim();
-                Common.OutputLog(MsgConst.Update.MSG_INF0004.Replace("%1", sVerInfo));//対象バージョンは{0}です。
+                Common.OutputLog(MsgConst.Update.MSG_INF0004.Replace("%1", sVerInfo));//対象バージョンは%1です。
 
                 Common.OutputLog(MsgConst.Update.MSG_INF0005);//インストーラを起動します。
 
@@ -353,7 +350,7 @@ namespace SelroVo.VersionCheck
                 }
                 objProc.Dispose();
 
-                Common.OutputLog(MsgConst.Update.MSG_INF0006.Replace("%1", sLogPath));//{0}に更新結果を記録しました。
+                Common.OutputLog(MsgConst.Update.MSG_INF0006.Replace("%1", sLogPath));//%1に更新結果を記録しました。
 
                 Common.OutputLog(MsgConst.Update.MSG_INF0002);//バージョンアップを終了しました。
 

@@ -61,10 +61,10 @@ namespace SelroVo.Ixnelia.App.Common
         /// 数字型(int)を、指定された書式の等価な文字列に変換します
         /// </summary>
         /// <param name="value">数値</param>
-        /// <param name="format">書式を指定するNumberFormatInfo</param>
+        /// <param name="format">書式を指定する書式文字列</param>
         public static string NumberToString(int value, string format)
         {
-            return ((int)value).ToString(format);
+            return value.ToString(format);
         }
 
         /// <summary>
@@ -80,10 +80,10 @@ namespace SelroVo.Ixnelia.App.Common
         /// 数字型(long)を、指定された書式の等価な文字列に変換します
         /// </summary>
         /// <param name="value">数値</param>
-        /// <param name="format">書式を指定するNumberFormatInfo</param>
+        /// <param name="format">書式を指定する書式文字列</param>
         public static string NumberToString(long value, string format)
         {
-            return ((long)value).ToString(format);
+            return value.ToString(format);
         }
 
         /// <summary>
@@ -99,10 +99,10 @@ namespace SelroVo.Ixnelia.App.Common
         /// 数字型(decimal)を、指定された書式の等価な文字列に変換します
         /// </summary>
         /// <param name="value">数値</param>
-        /// <param name="format">書式を指定するNumberFormatInfo</param>
+        /// <param name="format">書式を指定する書式文字列</param>
         public static string NumberToString(decimal value, string format)
         {
-            return ((decimal)value).ToString(format);
+            return value.ToString(format);
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace SelroVo.Ixnelia.App.Common
         /// <summary>
         /// 文字列の表す10 進数の値と等価な int数値に変換します
         /// </summary>
-        public static int StirngToInt(string value)
+        public static int StringToInt(string value)
         {
             return int.Parse(value);
         }
@@ -216,8 +216,6 @@ namespace SelroVo.Ixnelia.App.Common
         /// <returns>メッセージボックスの復帰値</returns>
         public static DialogResult MessageBoxShow(string msgstrid, msgmode mode, MessageBoxDefaultButton defbtn)
         {
-            DialogResult result = DialogResult.Cancel;
-
             MessageBoxButtons buttonpattern = MessageBoxButtons.OK;
             MessageBoxIcon icon = MessageBoxIcon.None;
             switch (mode)
@@ -243,9 +241,7 @@ namespace SelroVo.Ixnelia.App.Common
             msgstrid = msgstrid.Replace("\t", "　　　　");
             msgstrid = StringMultiLineFixed(msgstrid);
 
-            result = MessageBox.Show(msgstrid, GmdLib.APPLICATION_NAME, buttonpattern, icon, defbtn);
-
-            return result;
+            return MessageBox.Show(msgstrid, GmdLib.APPLICATION_NAME, buttonpattern, icon, defbtn);
         }
 
         /// <summary>
@@ -279,24 +275,23 @@ namespace SelroVo.Ixnelia.App.Common
         public static string StringMultiLineFixed(string value)
         {
             //各行の最大長を取得
-            int i = 0;
+            int maxlen = 0;
             string[] lines = value.Split(char.Parse("\n"));
             for (int j = 0; j < lines.Length; j++)
             {
-                if (i < lines[j].Length)
+                if (maxlen < lines[j].Length)
                 {
-                    i = lines[j].Length;
+                    maxlen = lines[j].Length;
                 }
             }
             //全行を整形
             for (int j = 0; j < lines.Length; j++)
             {
-                lines[j] = lines[j].PadRight(i, char.Parse("　"));
+                lines[j] = lines[j].PadRight(maxlen, char.Parse("　"));
             }
 
             //行を結合
-            string rtn = string.Join("\n", lines);
-            return rtn;
+            return string.Join("\n", lines);
         }
 
         /// <summary>
@@ -319,10 +314,6 @@ namespace SelroVo.Ixnelia.App.Common
                                  "=", ">", "<", "+", "-", "*", "%", "&", "|", "^",   //演算子
 								 "'", "\""      //クオート
 								};
-
-            sChkStr = "";
-
-            sRetStr = target;
 
             if (target.Length == 0)
             {

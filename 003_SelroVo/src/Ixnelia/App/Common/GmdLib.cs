@@ -143,7 +143,7 @@ namespace SelroVo.Ixnelia.App.Common
 		/// <summary>
 		/// 数値に変換したデータを文字列から数値型に変換し返却します。
 		/// </summary>
-		public static int StirngToInt(string value)
+		public static int StringToInt(string value)
 		{
 			// This throws on text that is not a number or is outside the int range.
 			return int.Parse(value);
