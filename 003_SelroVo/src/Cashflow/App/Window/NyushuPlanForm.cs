@@ -1228,10 +1228,10 @@ namespace SelroVo.Cashflow.App.Window
 
                     if (!SetDataToGrid()) return;
 
-                    int sleRowIdx = GmdLib.GetSelectRow(newId, dtgData, COL_DATA_ID);
+                    int selRowIdx = GmdLib.GetSelectRow(newId, dtgData, COL_DATA_ID);
                     // Select the added or edited transfer by its ID, because sorting decides where
                     // it lands.
-                    dtgData.CurrentCell = dtgData[0, sleRowIdx];
+                    dtgData.CurrentCell = dtgData[0, selRowIdx];
                     this._inputting = true;
                 }
                 InputAreaInit(CLEAR.INPUT);
@@ -1453,8 +1453,8 @@ namespace SelroVo.Cashflow.App.Window
             ShikinBunrui en = new ShikinBunrui();
             string defcode;
             string defkey;
-            // 9 is passed to get the default funding item when no in/out type is chosen yet.
-            en.GetDefaultData(9, out defcode, out defkey);
+            // NONE is passed to get the default funding item when no in/out type is chosen yet.
+            en.GetDefaultData((int)AppLib.NYUSHUKBN.NONE, out defcode, out defkey);
             lblSikinName.Text = defkey;
             lblSikinID.Text = defcode;
             chkKingaku.Checked = false;
@@ -1489,7 +1489,7 @@ namespace SelroVo.Cashflow.App.Window
             // ----------------------------------
             //  カラムヘッダ定義
             // ----------------------------------
-            int cellpos = 0;
+            int cellpos = COL_DELBTN;
 
             icon = new DataGridViewImageColumn();
             icon.Image = global::SelroVo.Ixnelia.App.Properties.Resources.IMG16_007;
@@ -1499,7 +1499,7 @@ namespace SelroVo.Cashflow.App.Window
             icon.Visible = true;
             dtgCls[cellpos] = icon;
 
-            cellpos = 1;
+            cellpos = COL_UPDBTN;
             icon = new DataGridViewImageColumn();
             icon.Image = global::SelroVo.Ixnelia.App.Properties.Resources.IMG16_003;
             icon.HeaderText = "編集";
@@ -1508,7 +1508,7 @@ namespace SelroVo.Cashflow.App.Window
             icon.Visible = true;
             dtgCls[cellpos] = icon;
 
-            cellpos = 2;
+            cellpos = COL_DATESTR;
             text = new DataGridViewTextBoxColumn();
             text.HeaderText = "日にち";
             text.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -1706,7 +1706,7 @@ namespace SelroVo.Cashflow.App.Window
         }
 
         /// <summary>
-        /// 権限の設定を行う
+        /// 画面項目の活性化、非活性化
         /// </summary>
         /// <param name="enabled"></param>
         private void SetDispControl(bool enabled)
@@ -1762,11 +1762,9 @@ namespace SelroVo.Cashflow.App.Window
         /// <summary>
         /// 資金繰り情報 入力内容確定 処理
         /// </summary>
-        /// <returns>true:人力チェック成功しました。</returns>
+        /// <returns>true:一覧への反映に成功</returns>
         private bool UpdateProc()
         {
-            bool rtn = false;
-
             string dataid = string.Empty;
             if (-1 < _updaterowidx)
             {
@@ -1776,11 +1774,11 @@ namespace SelroVo.Cashflow.App.Window
                 dataid = _dataview[_updaterowidx][COLNM + COL_DATA_ID].ToString();
             }
 
-            if (!InputCheckResult(INPUTTYP.DETAIL)) return rtn;
+            if (!InputCheckResult(INPUTTYP.DETAIL)) return false;
 
-            if (!SetDataRow_Default()) return rtn;
+            if (!SetDataRow_Default()) return false;
 
-            if (!SetDataToGrid()) return rtn;
+            if (!SetDataToGrid()) return false;
 
             InputAreaInit(CLEAR.INPUT);
 
@@ -1790,9 +1788,7 @@ namespace SelroVo.Cashflow.App.Window
             dtgData.CurrentCell = dtgData[COL_DATESTR, selrow];
             _inputting = true;
 
-            rtn = true;
-
-            return rtn;
+            return true;
         }
 
         /// <summary>
@@ -1815,14 +1811,14 @@ namespace SelroVo.Cashflow.App.Window
                         this.ActiveControl = txtSyoriYM;
                         return false;
                     }
-                    DateTime ddd
+                    DateTime limitdate
                         = (AppLib.GetSysdate()
                         .AddMonths(AppLib.GetIntervalMonthEd(AppLib.INTERVALMODE.INPUT)));
                     // The upper limit is exclusive: the month must be earlier than today plus the
                     // configured month interval.
-                    if (!(txtSyoriYM.GetDateTime < ddd))
+                    if (!(txtSyoriYM.GetDateTime < limitdate))
                     {
-                        GmdLib.MessageBoxShow("%1より後の情報は、表示できません。".Replace("%1", ddd.ToString("yyyy年MM月"))
+                        GmdLib.MessageBoxShow("%1より後の情報は、表示できません。".Replace("%1", limitdate.ToString("yyyy年MM月"))
                             , GmdLib.msgmode.EXCLAMATION);
                         this.ActiveControl = txtSyoriYM;
                         return false;
@@ -1958,8 +1954,8 @@ namespace SelroVo.Cashflow.App.Window
             if (!Equals(cmbKouza.Tag, cmbKouza.SelectedValue)) return true;
             if (!Equals(cmbNyuSyu.Tag, cmbNyuSyu.SelectedValue)) return true;
             // The checkbox Tag holds the checked state as a bool that was set alongside it.
-            bool zzz = bool.Parse(chkKingaku.Tag.ToString());
-            if (zzz != chkKingaku.Checked) return true;
+            bool tagChecked = bool.Parse(chkKingaku.Tag.ToString());
+            if (tagChecked != chkKingaku.Checked) return true;
             if (0 <= _updaterowidx) { return true; }
 
             return false;
@@ -2233,12 +2229,11 @@ namespace SelroVo.Cashflow.App.Window
                 if (dtgData.Rows[rowindex].Visible) _datacnt++;
             }
             // Scroll so the first data column sits beside the frozen delete and edit buttons.
-            dtgData.FirstDisplayedScrollingColumnIndex = 2;
+            dtgData.FirstDisplayedScrollingColumnIndex = COL_DATESTR;
 
             dtgData.VirtualMode = true; // <= ユーザーがタイトル部分をソートできなくすると同時にソートマークを消す
             dtgData.VirtualMode = false;// <= 表示タイトルのマーク（ソートマーク）を元に戻す
 
-            _dataview = null;
             // Keep the sorted DefaultView as the working view, so that a grid row index and a
             // _dataview index point to the same record. Delete, edit and save all index _dataview
             // with a grid row number, so this pairing must hold.
@@ -2346,7 +2341,6 @@ namespace SelroVo.Cashflow.App.Window
             // it may have changed is shown.
             OpeningBalanceForm frm = new OpeningBalanceForm(_syoriym);
             frm.ShowDialog();
-            DialogResult reslt = frm.DialogResult;
             frm.Dispose();
 
             InputAreaInit(CLEAR.INPUT);
@@ -2615,20 +2609,16 @@ namespace SelroVo.Cashflow.App.Window
         /// <returns></returns>
         private bool GridReDisplay()
         {
-            bool rtn = false;
-
             Log.Nyusyu(Log.LogKbn.Reference, _syoriym);
 
             // 現在データビュー情報を更新する
             _dataview.Table.Rows.Clear();
 
-            if (!GetData_Nyushu(_syoriym)) return rtn;
-            if (!GetData_NyushuSyukei(_syoriym)) return rtn;
+            if (!GetData_Nyushu(_syoriym)) return false;
+            if (!GetData_NyushuSyukei(_syoriym)) return false;
 
             // 画面に再表示する
-            rtn = SetDataToGrid();
-
-            return rtn;
+            return SetDataToGrid();
         }
 
         /// <summary>
@@ -2818,7 +2808,8 @@ namespace SelroVo.Cashflow.App.Window
         /// </summary>
         private string GetDataId(AppLib.DATATYPE datatyp)
         {
-            // The counter advances only for new rows, so IDs run "INPUT1", "INPUT2" and so on.
+            // The counter advances only for new rows and is shared by all types, so IDs run e.g.
+            // "INPUT1", "SIKINIDO2", "INPUT3".
             // While a row is being edited, an empty string is returned and callers keep the row's
             // existing ID.
             if (_updaterowidx < 0)

@@ -29,7 +29,7 @@ namespace SelroVo.Cashflow.App.Window
         private const int COL_YUKOST   = 9;   //有効開始
         private const int COL_YUKOED   = 10;  //有効終了
         private const int COL_KOZAID   = 11;  //口座ＩＤ
-        private const int COL_SETUPF   = 12;  //確認見レコードフラグ
+        private const int COL_SETUPF   = 12;  //セットアップフラグ（1:初期設定で登録）
         private const string COLNM = "COL_";
         private const int COLCOUNT = 12;
 
@@ -317,7 +317,7 @@ namespace SelroVo.Cashflow.App.Window
                     int rowindex = GmdLib.GetSelectRow(selectId, dtgData, COL_KOZAID);       //Index番号をとる
                     // Column 0 is the frozen edit-button column, so the selection is placed on the
                     // display-name column.
-                    dtgData.CurrentCell = dtgData[1, rowindex];
+                    dtgData.CurrentCell = dtgData[COL_DISPNM, rowindex];
                 }
                 else
                 {
@@ -529,7 +529,7 @@ namespace SelroVo.Cashflow.App.Window
 
             DataGridViewTextBoxColumn txtcol;
             DataGridViewImageColumn imgcol;
-            int colnext = 0;
+            int colnext = COL_UPDBTN;
 
             imgcol = new DataGridViewImageColumn();
             imgcol.Image = Resources.IMG16_003;
@@ -638,7 +638,7 @@ namespace SelroVo.Cashflow.App.Window
 
             // The edit-button column is frozen so it stays visible while the grid scrolls
             // sideways.
-            dgc[0].Frozen = true;
+            dgc[COL_UPDBTN].Frozen = true;
             // 列Indexとカラム名を付ける
             for (int j = 0; j < dgc.Length; j++)
             {
@@ -659,14 +659,12 @@ namespace SelroVo.Cashflow.App.Window
         /// </summary>
         private bool GridReDisplay()
         {
-            bool ret = false;
-
             //当月の取得
             string yyyymm = AppLib.GetSysdate().ToString("yyyyMM");
             //データ取得
             if (!GetData_Kouzamst(yyyymm))
             {
-                return ret;
+                return false;
             }
             //データ表示
             Display_Data();
@@ -700,7 +698,6 @@ namespace SelroVo.Cashflow.App.Window
 
             try
             {
-                dt = new KOZA_MSTDataTable();
                 _kozamstview = new DataView();
 
                 //口座情報を取得する
@@ -745,7 +742,7 @@ namespace SelroVo.Cashflow.App.Window
         private void Display_Data()
         {
             int row;
-            string doti = "";
+            string dispstr = "";
             bool IsDisable = false;
             DateTime from;
             DateTime to;
@@ -758,8 +755,7 @@ namespace SelroVo.Cashflow.App.Window
             }
             
             //データソートは口座ID
-            string sort = " KozaID";
-            _kozamstview.Sort = sort;
+            _kozamstview.Sort = " KozaID";
 
             foreach (DataRowView view in _kozamstview)
             {
@@ -768,42 +764,41 @@ namespace SelroVo.Cashflow.App.Window
                 
                 //表示名
                 dtgData[COL_DISPNM, row].Value = view["KozaDispName"].ToString();
-                doti = "";
+                dispstr = "";
                 switch (AppLib.ObjectToKOZATYPE(view["KozaType"]))
                 {
                     case AppLib.KOZATYPE.HUTUU:
                         // The account type is shown as its first character in brackets, e.g.
                         // "(普)", followed by the account number.
-                        doti = "(" + "普通".Substring(0, 1) + ")";
+                        dispstr = "(" + "普通".Substring(0, 1) + ")";
                         break;
                     case AppLib.KOZATYPE.TOUZA:
-                        doti = "(" + "当座".Substring(0, 1) + ")";
+                        dispstr = "(" + "当座".Substring(0, 1) + ")";
                         break;
                     case AppLib.KOZATYPE.TEIKI:
-                        doti = "(" + "定期".Substring(0, 1) + ")";
+                        dispstr = "(" + "定期".Substring(0, 1) + ")";
                         break;
                     case AppLib.KOZATYPE.OTHER:
-                        doti = "(現金)";
+                        dispstr = "(現金)";
                         break;
                 }
-                doti += view["KozaNumber"].ToString();
+                dispstr += view["KozaNumber"].ToString();
                 //口座情報
-                dtgData[COL_KOZAIF, row].Value = doti;
+                dtgData[COL_KOZAIF, row].Value = dispstr;
 
-                doti = "";
                 from = DateTime.Parse(GmdLib.StrYmdToSlashStr(view["UseEnableFrom"].ToString() + "01"));
-                doti = from.ToString("yyyy年MM月");
-                doti += "～";
+                dispstr = from.ToString("yyyy年MM月");
+                dispstr += "～";
                 // A non-empty UseEnableTo means the account is closed. Its period is shown with an
                 // end month and the row gets DELETE_COLOR.
                 if (view["UseEnableTo"] != null && view["UseEnableTo"].ToString().Length > 0)
                 {
                     to = DateTime.Parse(GmdLib.StrYmdToSlashStr(view["UseEnableTo"].ToString() + "01"));
-                    doti += to.ToString("yyyy年MM月");
+                    dispstr += to.ToString("yyyy年MM月");
                     IsDisable = true;
                 }
                 //有効期間
-                dtgData[COL_YUKODT, row].Value = doti;
+                dtgData[COL_YUKODT, row].Value = dispstr;
                 //銀行名
                 dtgData[COL_GINKNM, row].Value = view["GinkoName"];
                 //支店名
@@ -820,7 +815,7 @@ namespace SelroVo.Cashflow.App.Window
                 dtgData[COL_YUKOED, row].Value = view["UseEnableTo"];
                 //口座Id
                 dtgData[COL_KOZAID, row].Value = view["KozaID"];
-                //確認済みフラグ
+                //セットアップフラグ（1:初期設定で登録）
                 dtgData[COL_SETUPF, row].Value = view["SetupFlg"];
 
                 if (IsDisable)
@@ -831,7 +826,7 @@ namespace SelroVo.Cashflow.App.Window
             }
             // The grid scrolls so that the first text column is at the left, after the frozen
             // column.
-            dtgData.FirstDisplayedScrollingColumnIndex = 1;
+            dtgData.FirstDisplayedScrollingColumnIndex = COL_DISPNM;
             dtgData.EndEdit();
         }
 
@@ -852,11 +847,11 @@ namespace SelroVo.Cashflow.App.Window
             }
 
             //口座が普通と当座の場合は口座番号は入力必須
-            AppLib.KOZATYPE addflg;
+            AppLib.KOZATYPE kozatype;
             if (cmbSyurui.Text.Trim().Length > 0)
             {
-                addflg = AppLib.ObjectToKOZATYPE(cmbSyurui.SelectedValue);
-                switch (addflg)
+                kozatype = AppLib.ObjectToKOZATYPE(cmbSyurui.SelectedValue);
+                switch (kozatype)
                 {
                     case AppLib.KOZATYPE.HUTUU:
                     case AppLib.KOZATYPE.TOUZA:
@@ -980,8 +975,7 @@ namespace SelroVo.Cashflow.App.Window
 
                 return;
             }
-            string rowfilter = "KozaID='" + kozaId + "'";
-            _kozamstview.RowFilter = rowfilter;
+            _kozamstview.RowFilter = "KozaID='" + kozaId + "'";
             if (0 <= _kozamstview.Count)
             {
                 DataTable dt = _kozamstview.ToTable();
@@ -1027,9 +1021,9 @@ namespace SelroVo.Cashflow.App.Window
             }
             // A type that differs from the one loaded counts as unsaved input, just like a
             // modified text field.
-            string kouzaid = cmbSyurui.Tag.ToString();
+            string tagid = cmbSyurui.Tag.ToString();
             string ctrlid = cmbSyurui.SelectedValue.ToString();
-            if (!kouzaid.Equals(ctrlid))
+            if (!tagid.Equals(ctrlid))
             {
                 return true;
             }
@@ -1186,7 +1180,6 @@ namespace SelroVo.Cashflow.App.Window
         /// <returns></returns>
         private bool IsExist_Nyushu_Plan(string yyyymm, string endyyyymm, int interval, out  string usedym)
         {
-            bool ret = false;
             usedym = "";
             CashInOutController ctrl = new CashInOutController();
 
@@ -1222,7 +1215,7 @@ namespace SelroVo.Cashflow.App.Window
                     break;
                 }
             }
-            return ret;
+            return false;
         }
 
         /// <summary>
@@ -1249,7 +1242,7 @@ namespace SelroVo.Cashflow.App.Window
         /// <summary>
         /// 削除メッセージ作成
         /// </summary>
-        /// <param name="IsMore">多重処理かどうか</param>
+        /// <param name="IsMore">2回目（再度確認）のメッセージかどうか</param>
         /// <param name="drow">削除対象の口座行</param>
         /// <returns></returns>
         private string SetDeleteMsg(string yyyymm, bool IsMore ,KOZA_MSTRow drow)
