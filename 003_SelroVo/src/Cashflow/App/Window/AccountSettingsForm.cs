@@ -147,9 +147,9 @@ namespace SelroVo.Cashflow.App.Window
                 {
                     return;
                 }
-                // 初回データ登録
+                // 初回データの入力欄表示
 
-                if (!DataSave_First("200001"))
+                if (!DataSave_First(AppLib.SETUPYYYYMM))
                 {
                     return;
                 }
@@ -175,7 +175,7 @@ namespace SelroVo.Cashflow.App.Window
             // Captured first because DataSave_Kouza assigns a new ID when adding, and
             // InputAreaInit resets the field to -1. The grid reselect further down needs the value
             // from before the save.
-            int _updRowNo = this._updKozaId;
+            int prevKozaId = this._updKozaId;
             try
             {
                 //入力チェック
@@ -220,7 +220,7 @@ namespace SelroVo.Cashflow.App.Window
                 // Saves are always booked under this fixed year-month, the same value
                 // GridReDisplay reads back. An entry saved under another month would not show
                 // here.
-                nenGetu = "200001";
+                nenGetu = AppLib.SETUPYYYYMM;
 
 
                 //データ保存
@@ -244,9 +244,9 @@ namespace SelroVo.Cashflow.App.Window
                 }
                 // Only an edited account (positive ID) is reselected in the rebuilt grid. A newly
                 // added one sends focus back to the bank-name box.
-                if (0 < _updRowNo)
+                if (0 < prevKozaId)
                 {
-                    GmdLib.GetSelectRow(_updRowNo, this.dtgData, COL_KOZAID);
+                    GmdLib.GetSelectRow(prevKozaId, this.dtgData, COL_KOZAID);
                 }
                 else
                 {
@@ -403,9 +403,7 @@ namespace SelroVo.Cashflow.App.Window
         /// </summary>
         private void TipSetting()
         {
-            string tipcbi;
-            tipcbi = "スタート残高を入力してください";
-            this.tipBase.SetToolTip(this.txtZandaka, tipcbi);
+            this.tipBase.SetToolTip(this.txtZandaka, "スタート残高を入力してください");
         }
 
         /// <summary>
@@ -421,7 +419,7 @@ namespace SelroVo.Cashflow.App.Window
             DataGridViewTextBoxColumn txtColumn;
             DataGridViewImageColumn imgColumn;
             //--------------------
-            int idx = (int)COL_DELBTN ;
+            int idx = COL_DELBTN ;
             imgColumn = new DataGridViewImageColumn();
             imgColumn.Image = Resources.IMG16_007;
             imgColumn.HeaderText = "削除";
@@ -430,7 +428,7 @@ namespace SelroVo.Cashflow.App.Window
             imgColumn.Visible = true;
             column[idx] = imgColumn;
             //--------------------
-            idx = (int)COL_UPDBTN;
+            idx = COL_UPDBTN;
             imgColumn = new DataGridViewImageColumn();
             imgColumn.Image = Resources.IMG16_003;
             imgColumn.HeaderText = "編集";
@@ -439,7 +437,7 @@ namespace SelroVo.Cashflow.App.Window
             imgColumn.Visible = true;
             column[idx] = imgColumn;
             //--------------------
-            idx = (int)COL_DISPNM;
+            idx = COL_DISPNM;
             txtColumn = new DataGridViewTextBoxColumn();
             txtColumn.HeaderText = "表示名";
             txtColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -448,7 +446,7 @@ namespace SelroVo.Cashflow.App.Window
             txtColumn.Visible = true;
             column[idx] = txtColumn;
             //--------------------
-            idx = (int)COL_KOZAIF;
+            idx = COL_KOZAIF;
             txtColumn = new DataGridViewTextBoxColumn();
             txtColumn.HeaderText = "口座情報";
             txtColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -457,7 +455,7 @@ namespace SelroVo.Cashflow.App.Window
             txtColumn.Visible = true;
             column[idx] = txtColumn;
             //--------------------
-            idx = (int)COL_GINKNM;
+            idx = COL_GINKNM;
             txtColumn = new DataGridViewTextBoxColumn();
             txtColumn.HeaderText = "銀行名";
             txtColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -465,7 +463,7 @@ namespace SelroVo.Cashflow.App.Window
             txtColumn.Visible = true;
             column[idx] = txtColumn;
             //--------------------
-            idx = (int)COL_SITENM;
+            idx = COL_SITENM;
             txtColumn = new DataGridViewTextBoxColumn();
             txtColumn.HeaderText = "支店名";
             txtColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -473,7 +471,7 @@ namespace SelroVo.Cashflow.App.Window
             txtColumn.Visible = true;
             column[idx] = txtColumn;
             //--------------------
-            idx = (int)COL_MEIGIN;
+            idx = COL_MEIGIN;
             txtColumn = new DataGridViewTextBoxColumn();
             txtColumn.HeaderText = "名義";
             txtColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -481,7 +479,7 @@ namespace SelroVo.Cashflow.App.Window
             txtColumn.Visible = true;
             column[idx] = txtColumn;
             //--------------------
-            idx = (int)COL_ZANDAK;
+            idx = COL_ZANDAK;
             txtColumn = new DataGridViewTextBoxColumn();
             txtColumn.HeaderText = "ｽﾀｰﾄ残高";
             txtColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -491,7 +489,7 @@ namespace SelroVo.Cashflow.App.Window
             column[idx] = txtColumn;
             //--------------------
             bool dbg = AppLib.IsDebug();
-            idx = (int)COL_YUKODT;
+            idx = COL_YUKODT;
             txtColumn = new DataGridViewTextBoxColumn();
             txtColumn.HeaderText = "有効期間";
             txtColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -502,49 +500,49 @@ namespace SelroVo.Cashflow.App.Window
             txtColumn.Visible = dbg;
             column[idx] = txtColumn;
             //--------------------
-            idx = (int)COL_TYP_ID;
+            idx = COL_TYP_ID;
             txtColumn = new DataGridViewTextBoxColumn();
             txtColumn.HeaderText = "種類ID";
             txtColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
             txtColumn.Visible = dbg;
             column[idx] = txtColumn;
             //--------------------
-            idx = (int)COL_KOZANO;
+            idx = COL_KOZANO;
             txtColumn = new DataGridViewTextBoxColumn();
             txtColumn.HeaderText = "口座番号";
             txtColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
             txtColumn.Visible = dbg;
             column[idx] = txtColumn;
             //--------------------
-            idx = (int)COL_YUKOST;
+            idx = COL_YUKOST;
             txtColumn = new DataGridViewTextBoxColumn();
             txtColumn.HeaderText = "有効開始";
             txtColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
             txtColumn.Visible = dbg;
             column[idx] = txtColumn;
             //--------------------
-            idx = (int)COL_YUKOED;
+            idx = COL_YUKOED;
             txtColumn = new DataGridViewTextBoxColumn();
             txtColumn.HeaderText = "有効終了";
             txtColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
             txtColumn.Visible = dbg;
             column[idx] = txtColumn;
             //--------------------
-            idx = (int)COL_KOZAID;
+            idx = COL_KOZAID;
             txtColumn = new DataGridViewTextBoxColumn();
             txtColumn.HeaderText = "口座ID";
             txtColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
             txtColumn.Visible = dbg;
             column[idx] = txtColumn;
             //--------------------
-            idx = (int)COL_SETUPF;
+            idx = COL_SETUPF;
             txtColumn = new DataGridViewTextBoxColumn();
             txtColumn.HeaderText = "SetupFlg";
             txtColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
             txtColumn.Visible = dbg;
             column[idx] = txtColumn;
             //--------------------
-            idx = (int)COL_SORTID;
+            idx = COL_SORTID;
             txtColumn = new DataGridViewTextBoxColumn();
             txtColumn.HeaderText = "COL_SORTID";
             txtColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -570,12 +568,11 @@ namespace SelroVo.Cashflow.App.Window
         /// </summary>
         private bool GridReDisplay()
         {
-            bool result = false;
             //表示年月
-            string nenGetu = "200001";
+            string nenGetu = AppLib.SETUPYYYYMM;
             if (!GetData_Kouzamst(nenGetu))
             {
-                return result;
+                return false;
             }
             this.Display_Data();
             // Clears the modified flags after each redisplay so that closing straight after a save
@@ -597,7 +594,7 @@ namespace SelroVo.Cashflow.App.Window
         private bool GetData_Kouzamst(string yyyymm)
         {
             bool result;
-            KOZA_MSTDataTable ctlrow;
+            KOZA_MSTDataTable kozatbl;
             AccountController chk;
             CashInOutController nsctrl;
             NYUSHUD_TRNDataTable nsdt;
@@ -605,28 +602,26 @@ namespace SelroVo.Cashflow.App.Window
             
             try
             {
-                ctlrow = new KOZA_MSTDataTable();
                 this._kozamstview = new DataView();
                 chk = new AccountController();
-                ctlrow = chk.GetKozaList(yyyymm);
+                kozatbl = chk.GetKozaList(yyyymm);
 
                 nsctrl = new CashInOutController();
-                nsdt = new NYUSHUD_TRNDataTable();
                 nsdt = nsctrl.GetNyushuDetail(yyyymm);
 
                 //====== 残高取得用（入出金詳細(DataType=3)の口座ﾃﾞｰﾀ（開始時の残高が存在する））
-                rowfilter = "DataType='" + 3.ToString()
+                rowfilter = "DataType='" + ((int)AppLib.DATATYPE.KOZA_KAISI).ToString()
                     + "'";
                 nsdt.DefaultView.RowFilter = rowfilter;
 
                 // With no accounts, the method returns success and leaves the view empty, so
                 // Display_Data shows no rows.
-                if (ctlrow.Count == 0)
+                if (kozatbl.Count == 0)
                 {
                     return true;
                 }
 
-                this._kozamstview = ctlrow.DefaultView;
+                this._kozamstview = kozatbl.DefaultView;
 
                 foreach (DataRowView row in this._kozamstview)
                 {
@@ -672,9 +667,8 @@ namespace SelroVo.Cashflow.App.Window
                 return ;
             }
             //-----先行ソート
-            string sortid = " KozaID";
             // Rows are listed in KozaID order, which is the order in which accounts were added.
-            this._kozamstview.Sort = sortid;
+            this._kozamstview.Sort = " KozaID";
 
             decimal totalZandaka = 0;
             foreach (DataRowView row in this._kozamstview)
@@ -907,7 +901,7 @@ namespace SelroVo.Cashflow.App.Window
 
             //-----グリッドの口座情報削除
             // The start balance is saved under the same fixed year-month as in btnEntry_Click.
-            string nenGetu = "200001";
+            string nenGetu = AppLib.SETUPYYYYMM;
 
             //データ削除
             if (!this.DataDelete_Kouza(nenGetu))
@@ -985,7 +979,7 @@ namespace SelroVo.Cashflow.App.Window
         /// データベースからデータを削除
         /// </summary>
         /// <param name="yyyymm">削除対象年月　（EX）201005</param>
-        /// <returns>エラー発生したかどうか</returns>
+        /// <returns>正常終了したかどうか</returns>
         private bool DataDelete_Kouza(string yyyymm)
         {
             AccountController chk = new AccountController();
@@ -1035,7 +1029,7 @@ namespace SelroVo.Cashflow.App.Window
         /// データベースにデータを保存する
         /// </summary>
         /// <param name="yyyymm">更新詳細を保存する年月</param>
-        /// <returns>エラー発生したかどうか</returns>
+        /// <returns>正常終了したかどうか</returns>
         private bool DataSave_Kouza(string yyyymm)
         {
             AccountController chk = new AccountController();
@@ -1064,7 +1058,7 @@ namespace SelroVo.Cashflow.App.Window
                 rTbl.Zandaka = this.txtZandaka.GetDecimal;       // 残高
 
                 // Every account saved from this screen carries SetupFlg "1".
-                rTbl.SetupFlg = "1";	//セットアップフラグ        
+                rTbl.SetupFlg = AppLib.SETUPFLG_SETUP;	//セットアップフラグ        
                 //口座有効期間開始年月
                 rTbl.UseEnableFrom = yyyymm;        
 
@@ -1142,7 +1136,7 @@ namespace SelroVo.Cashflow.App.Window
                 if (mode != MODE.ADD)
                 {
                     string rowfilter;
-                    rowfilter =  "DataType='" + 3.ToString()
+                    rowfilter =  "DataType='" + ((int)AppLib.DATATYPE.KOZA_KAISI).ToString()
                         + "'";
                     rowfilter += " AND KozaID='" + this._updKozaId + "'";
                     tbl.DefaultView.RowFilter = rowfilter;  // 既存の口座残高情報を探す
@@ -1179,7 +1173,7 @@ namespace SelroVo.Cashflow.App.Window
 
                     row.BeginEdit();
                     row.YYYYMM = yyyymm;
-                    row.DataType = 3.ToString();
+                    row.DataType = ((int)AppLib.DATATYPE.KOZA_KAISI).ToString();
                     row.TorihikiSaki = "";
                     row.Naiyo = "口座残高調整";
                     row.KozaID = this._updKozaId;
@@ -1246,12 +1240,10 @@ namespace SelroVo.Cashflow.App.Window
         }
 
         /// <summary>
-        /// 銀行口座が登録されていたらスルー、なければ現金開始残高を登録
+        /// 口座が登録されていたらスルー、なければ現金の開始残高を入力欄に表示する
         /// </summary>
         bool DataSave_First(string yyyymm)
         {
-            bool result = false;
-
             AccountController kozactrl = new AccountController();
             KOZA_MSTDataTable tbl = kozactrl.GetKozaList(yyyymm);
             // Any existing account, of any type, skips the pre-fill.
@@ -1265,7 +1257,7 @@ namespace SelroVo.Cashflow.App.Window
             this.txtDispName.Text = "現金";
             // The cash type is selected by its code through ComboCtrl, because assigning
             // SelectedValue directly fails, as described in the note below.
-            ComboCtrl.SelectCode(this.cmbSyurui, 9.ToString());   //コードにより、現金を選択する。
+            ComboCtrl.SelectCode(this.cmbSyurui, ((int)AppLib.KOZATYPE.OTHER).ToString());   //コードにより、現金を選択する。
             this.txtZandaka.Text = "0";   // 0円を入力する。
             /* コードを直接セットしている理由
              * 「現金」のコード＝「9」だがそれを使って
@@ -1275,8 +1267,7 @@ namespace SelroVo.Cashflow.App.Window
              *  2.「見出しはあるが内容が空欄の項目」が表示対象に含まれるらしく、「検索する値がコレクション内に見あたらない。」ではなく、意味不明の値が入る。
              */
 
-            result = true;
-            return result;
+            return true;
         }
             
 

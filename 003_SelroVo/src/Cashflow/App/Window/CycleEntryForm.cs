@@ -254,7 +254,7 @@ namespace SelroVo.Cashflow.App.Window
                     bool IsNyushukbnChange = false;
 
                     // 入出金区分が変更された
-                    if (idx == 0
+                    if (idx == (int)LNKMODE.ID01
                         && !_CycleData.NyuShuKbn.Equals(chgdata.NyuShuKbn))
                     {
                         string sikinid;
@@ -278,7 +278,7 @@ namespace SelroVo.Cashflow.App.Window
                     
                     if (IsNyushukbnChange)
                     {
-                        this._IsLinkChanged[5] = true;    // 説明文が変更された事を保存
+                        this._IsLinkChanged[(int)LNKMODE.ID06] = true;    // 説明文が変更された事を保存
                         this.SetLinkText(LNKMODE.ID06);
                     }
 
@@ -377,8 +377,7 @@ namespace SelroVo.Cashflow.App.Window
                 // 確認メッセージ                      /
                 //-------------------------------------/
                 mes = "指定した%1で保存します。いいですか？\n\n%2".Replace("%1", "内容");
-                string lnkdispstr = "";
-                lnkdispstr = lnkHead.Text.Replace("\n", "");
+                string lnkdispstr = lnkHead.Text.Replace("\n", "");
                 lnkdispstr = lnkdispstr.Replace(dtfrom, chkdatefrom.ToString("yyyy年MM月"));
                 lnkdispstr = lnkdispstr.Replace(dtto, chkdateend.ToString("yyyy年MM月"));
                 lnkdispstr += "\n\n";
@@ -459,8 +458,7 @@ namespace SelroVo.Cashflow.App.Window
                 //-------------------------------------/
                 // 確認メッセージ                      /
                 //-------------------------------------/
-                string lnkdispstr = "";
-                lnkdispstr = lnkHead.Text.Replace("\n", "");
+                string lnkdispstr = lnkHead.Text.Replace("\n", "");
                 lnkdispstr += "\n\n";
                 lnkdispstr += lnkDetail.Text.Replace("\n\n", "\n");
                 lnkdispstr = lnkdispstr.Trim().Replace("\u3000", "");    // 空白削除
@@ -678,11 +676,11 @@ namespace SelroVo.Cashflow.App.Window
                 DFCtrl.IOTable.KOZA_MSTRow kozarow = kozactrl.GetKozaZandaka(_CycleData.YukoYmFrom, _CycleData.KozaId);
 
                 // An empty end-of-use month on the account is treated as 999912, meaning no end.
-                string ただし書き = kozarow.UseEnableTo;
-                if (ただし書き.Trim().Length == 0)
-                    ただし書き = "999912";
+                string useendym = kozarow.UseEnableTo;
+                if (useendym.Trim().Length == 0)
+                    useendym = "999912";
 
-                DateTime useenddt = DateTime.Parse(GmdLib.StrYmdToSlashStr(ただし書き + "01"));
+                DateTime useenddt = DateTime.Parse(GmdLib.StrYmdToSlashStr(useendym + "01"));
                 DateTime usefromdt = DateTime.Parse(GmdLib.StrYmdToSlashStr(kozarow.UseEnableFrom+"01"));
 
                 // If the account stops before the period ends, the user can shorten the period to
@@ -705,7 +703,7 @@ namespace SelroVo.Cashflow.App.Window
                     {
                         // This replaces YukoYmTo without changing the header text. Later steps
                         // read _CycleData directly.
-                        this._CycleData.YukoYmTo = ただし書き;
+                        this._CycleData.YukoYmTo = useendym;
                     }
                 }
                 kozactrl = null;
@@ -987,7 +985,7 @@ namespace SelroVo.Cashflow.App.Window
             //=========================================
             viewstr = "";
 
-            if (AllFlg || (int)mode == (int)LNKMODE.ID01)
+            if (AllFlg || mode == LNKMODE.ID01)
             {
                 switch (_CycleData.NyuShuKbn)
                 {
@@ -1336,7 +1334,7 @@ namespace SelroVo.Cashflow.App.Window
                 nsrow.NyuShuKbn = ((int)_CycleData.NyuShuKbn).ToString();
                 nsrow.EndEdit();
                     
-                // Planned rows are generated only from the first repeat month up to the
+                // Planned rows are generated only from the first repeat month up to, but not including, the
                 // input-limit month, which is the system date plus the configured input interval,
                 // truncated to the first of that month. Months after that limit get no rows here,
                 // even when the repeat period runs past it.
@@ -1607,9 +1605,9 @@ namespace SelroVo.Cashflow.App.Window
 
                         if (IsAll)
                         {
-                            // For a full delete, confirmed rows from the current month onward are
-                            // kept but are detached: CycleID becomes 0 and DataType becomes
-                            // NYUSYU. Rows in past months are not detached by this step.
+                            // For a full delete, kept rows are detached: CycleID becomes 0 and
+                            // DataType becomes NYUSYU. From the current month onward only confirmed
+                            // rows are detached; in past months every row of this CycleID is.
                             string addfilter = "";
                             if (int.Parse(dt.ToString("yyyyMM")) >= int.Parse(dtsys.ToString("yyyyMM")))
                             {
