@@ -145,7 +145,7 @@ namespace SelroVo.Cashflow.App.Window
 
 				PassbookBalanceDataSet ds = new PassbookBalanceDataSet();
 
-				int iF = 0;
+				int iSelectCount = 0;
 				for (int i = 0; i < dtgZandaka.RowCount; i++)
 				{
 					if (Convert.ToBoolean(dtgZandaka[COL_CHECK, i].Value))
@@ -158,12 +158,12 @@ namespace SelroVo.Cashflow.App.Window
 						Array.Resize(ref iKozaselectId, iKozaselectId.GetLength(0) + 1);
 						iKozaselectId[iKozaselectId.GetUpperBound(0)] = GmdLib.ObjectToInt(dtgZandaka[COL_KOUZAID, i].Value);
 
-						iF++;
+						iSelectCount++;
 					}
 				}
 				// With nothing ticked, the method returns before the wait window opens and before
 				// the worker starts.
-				if (iF == 0)
+				if (iSelectCount == 0)
 				{
 					GmdLib.MessageBoxShow(
 						"%1が選択されていません。\n必ず選択してください。"
@@ -314,7 +314,7 @@ namespace SelroVo.Cashflow.App.Window
 			dtgZandaka.Rows.Add(total);
 
 			// 口座ID順にソート
-			DataView dv = ((DataTable)dt).DefaultView;
+			DataView dv = dt.DefaultView;
 			// Rows are listed in account ID order. Column 0 of each row is read as the ID and
 			// column 1 as the account name.
 			dv.Sort = "KozaID";
@@ -372,12 +372,12 @@ namespace SelroVo.Cashflow.App.Window
 				ReadOnly = false
 			};
 
-			idx = 0;
+			idx = COL_CHECK;
 			Array.Resize(ref cols, idx + 1);
 			cols[idx] = col1;
 
 			// 口座オブジェクト
-			idx = 1;
+			idx = COL_KOUZA;
 			DataGridViewColumn col2 = new DataGridViewTextBoxColumn()
 			{
 				HeaderText = "口 座",
@@ -390,7 +390,7 @@ namespace SelroVo.Cashflow.App.Window
 			cols[idx] = col2;
 
 			// 残高オブジェクト
-			idx = 2;
+			idx = COL_ZANDAKA;
 			DataGridViewColumn col3 = new DataGridViewTextBoxColumn()
 			{
 				HeaderText = "実績残高",
@@ -407,7 +407,7 @@ namespace SelroVo.Cashflow.App.Window
 			// reads the ID from it.
 			bool blnTest = AppLib.IsDebug();
 			// 口座IDオブジェクト
-			idx = 3;
+			idx = COL_KOUZAID;
 			DataGridViewColumn col4 = new DataGridViewTextBoxColumn()
 			{
 				HeaderText = "口座ID",

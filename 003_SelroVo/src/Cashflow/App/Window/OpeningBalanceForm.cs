@@ -313,8 +313,8 @@ namespace SelroVo.Cashflow.App.Window
                 // CellBeginEdit left.
                 if (this.dtgData[e.ColumnIndex, e.RowIndex].IsInEditMode) return;
 
-                // An empty cell is shown as 0, so the total and the zero check both treat a blank
-                // as zero.
+                // An empty cell is shown as 0; the total and the zero check read the stored value, which
+                // ObjectToDecimal also turns into 0.
                 if (e.Value.ToString().Length == 0)
                     e.Value = 0;
                 // Writes the comma form back through e.Value only; the stored cell value is
@@ -589,8 +589,7 @@ namespace SelroVo.Cashflow.App.Window
                 
                 // 口座
                 msVi = data.DefaultView;
-                string sort = " KozaID";
-                msVi.Sort = sort;
+                msVi.Sort = " KozaID";
 
                 DataRowView dataRow;
 
@@ -701,8 +700,7 @@ namespace SelroVo.Cashflow.App.Window
                 msVi = data.DefaultView;
                 // Only account-book rows carry the per-account opening balance.
                 msVi.RowFilter = "DataType='" + ((int)AppLib.DATATYPE.KOUZACHO).ToString() + "'";
-                string sort = " KozaID";
-                msVi.Sort = sort;
+                msVi.Sort = " KozaID";
                 
                 decimal kzan = 0;
                 DataRowView dataRow;
@@ -962,8 +960,7 @@ namespace SelroVo.Cashflow.App.Window
                         }
                     }
 
-                    decimal hiritu = 0;
-                    hiritu = GmdLib.ObjectToDecimal(this._simedata[i][COL_INPGAK]);
+                    decimal zan = GmdLib.ObjectToDecimal(this._simedata[i][COL_INPGAK]);
                     taiData.DefaultView[0].BeginEdit();
                     taiData.DefaultView[0]["KozaID"] = GmdLib.ObjectToInt(this._simedata[i][COL_KOZAID]);
                     // Both amounts are cleared first, so only one side holds the balance.
@@ -971,15 +968,15 @@ namespace SelroVo.Cashflow.App.Window
                     taiData.DefaultView[0]["NyukinGaku"] = 0;
                     // A negative balance is stored as a withdrawal of its absolute value, e.g.
                     // -5,000 becomes ShukinGaku 5,000; zero and above are stored as a deposit.
-                    if (hiritu < 0)
+                    if (zan < 0)
                     {
                         taiData.DefaultView[0]["NyuShuKbn"] = ((int)AppLib.NYUSHU_KBN.KING_OUT).ToString();
-                        taiData.DefaultView[0]["ShukinGaku"] = hiritu * (-1);
+                        taiData.DefaultView[0]["ShukinGaku"] = zan * (-1);
                     }
                     else
                     {
                         taiData.DefaultView[0]["NyuShuKbn"] = ((int)AppLib.NYUSHU_KBN.KING_IN).ToString();
-                        taiData.DefaultView[0]["NyukinGaku"] = hiritu;
+                        taiData.DefaultView[0]["NyukinGaku"] = zan;
                     }
                     taiData.DefaultView[0].EndEdit();
                 }

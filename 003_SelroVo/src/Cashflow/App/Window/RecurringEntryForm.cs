@@ -71,8 +71,8 @@ namespace SelroVo.Cashflow.App.Window {
             // The caller is expected to overwrite this through TargetData before the form loads.
             // DispInitialize then reads the values back into the controls.
             this._targetdata.New();
-            // These are the fallback window dimensions, kept only when the mode matches none of
-            // the cases below. Each case resizes the dialog to fit the single panel it shows.
+            // Initial values only: a mode that matches none of the cases below throws at the panel
+            // lookup before base.Size is set. Each case resizes the dialog to fit the single panel it shows.
             int width = 0x151;
             int height = 0x188;
             this._pnlTarget = new Panel[] { this.pnlData_0, this.pnlData_1, this.pnlData_2, this.pnlData_3, this.pnlData_4, this.pnlData_5 };
@@ -196,11 +196,11 @@ namespace SelroVo.Cashflow.App.Window {
 
         private void btnFindNaiyo_Click(object sender, EventArgs e) {
             try {
-                string str;
-                string postName = UserSelect.SelectNaiyo(out str);
+                string selectDt;
+                string naiyoName = UserSelect.SelectNaiyo(out selectDt);
                 // A null return is treated as "nothing chosen", so the existing text is kept.
-                if (postName != null) {
-                    this.txtNaiyo.Text = postName;
+                if (naiyoName != null) {
+                    this.txtNaiyo.Text = naiyoName;
                 }
             }
             catch (Exception exception) {
@@ -210,8 +210,8 @@ namespace SelroVo.Cashflow.App.Window {
 
         private void btnFindSikin_Click(object sender, EventArgs e) {
             try {
-                string str2;
-                string str3;
+                string sikinCode;
+                string sikinName;
                 // The direction is read from the stored record rather than from cmbNyuShu, because
                 // that combo belongs to the ID01 panel and is not shown in ID06 mode.
                 AppLib.NYUSHUKBN nyushukbn = this._targetdata.NyuShuKbn;
@@ -219,13 +219,13 @@ namespace SelroVo.Cashflow.App.Window {
                     GmdLib.MessageBoxShow("入金または出金が指定されていません。\n前の画面に戻って、入金または出金を指定してください。", GmdLib.msgmode.EXCLAMATION);
                 }
                 else {
-                    str2 = this.lblSikinId.Text;
+                    sikinCode = this.lblSikinId.Text;
                     // The current id is passed in by ref so the picker can start from it. On
                     // cancel, both labels keep their previous id and name.
-                    DialogResult result = UserSelect.SelectShikinBunrui(nyushukbn, ref str2, out str3);
+                    DialogResult result = UserSelect.SelectShikinBunrui(nyushukbn, ref sikinCode, out sikinName);
                     if (result != DialogResult.Cancel) {
-                        this.lblSikinName.Text = str3;
-                        this.lblSikinId.Text = str2;
+                        this.lblSikinName.Text = sikinName;
+                        this.lblSikinId.Text = sikinCode;
                     }
                 }
             }
@@ -236,10 +236,10 @@ namespace SelroVo.Cashflow.App.Window {
 
         private void btnFindTorihiki_Click(object sender, EventArgs e) {
             try {
-                string str;
-                string postName = UserSelect.SelectTorihikiSaki(out str);
-                if (postName != null) {
-                    this.txtTorihiki.Text = postName;
+                string selectDt;
+                string torihikiName = UserSelect.SelectTorihikiSaki(out selectDt);
+                if (torihikiName != null) {
+                    this.txtTorihiki.Text = torihikiName;
                 }
             }
             catch (Exception exception) {
@@ -272,29 +272,27 @@ namespace SelroVo.Cashflow.App.Window {
         }
 
         private void DispInitialize() {
-            int num2;
-            string str4;
+            int i;
             // The panel and the entry button stay disabled while the controls are filled, and they
             // are re-enabled at the end. If an exception escapes partway through, they stay
             // disabled, but the close button still works.
             this.SetDispControl(false);
-            string nameToString = "";
-            string str = "";
-            CycleEntryForm.LNKMODE lnkmode = this._lnkmode;
-            switch (lnkmode) {
+            string infoText = "";
+            string code = "";
+            switch (this._lnkmode) {
                 case CycleEntryForm.LNKMODE.ID01:
-                    nameToString = "入金ですか？出金ですか？";
+                    infoText = "入金ですか？出金ですか？";
                     ComboCtrl.SetComboBox(ComboCtrl.ComboType.NYUSHU, this.cmbNyuShu, false, new string[0]);
                     // NONE is left as an empty code so that no direction is preselected. Otherwise
                     // the enum's integer value is the code, for example a value of 1 becomes "1".
                     if (this._targetdata.NyuShuKbn != AppLib.NYUSHUKBN.NONE) {
-                        str = ((int) this._targetdata.NyuShuKbn).ToString();
+                        code = ((int) this._targetdata.NyuShuKbn).ToString();
                     }
-                    ComboCtrl.SelectCode(this.cmbNyuShu, str);
+                    ComboCtrl.SelectCode(this.cmbNyuShu, code);
                     break;
 
                 case CycleEntryForm.LNKMODE.ID02:
-                    nameToString = "何月にくりかえしますか？（複数選択できます）";
+                    infoText = "何月にくりかえしますか？（複数選択できます）";
                     // The month array is built only in ID02 mode, and in every other mode it stays
                     // null. The select-all, clear-all, load-focus and validation code for months
                     // is reachable only in ID02 mode, where this panel is the visible one.
@@ -311,29 +309,28 @@ namespace SelroVo.Cashflow.App.Window {
                     this._chkBoxMonth[9] = this.chkMonth_9;
                     this._chkBoxMonth[10] = this.chkMonth_10;
                     this._chkBoxMonth[11] = this.chkMonth_11;
-                    for (num2 = 0; num2 < this._chkBoxMonth.Length; num2++) {
+                    for (i = 0; i < this._chkBoxMonth.Length; i++) {
                         // Index 0 is January (chkMonth_0 shows １月) and index 11 is December, so
                         // Months must hold at least 12 entries in that order.
-                        this._chkBoxMonth[num2].Checked = this._targetdata.Months[num2];
+                        this._chkBoxMonth[i].Checked = this._targetdata.Months[i];
                         // The Tag holds the zero-based index as two digits, so March gets "02" and
                         // December gets "11".
-                        this._chkBoxMonth[num2].Tag = GmdLib.NumberToString(num2, "00");
+                        this._chkBoxMonth[i].Tag = GmdLib.NumberToString(i, "00");
                     }
                     break;
 
                 case CycleEntryForm.LNKMODE.ID03:
-                    nameToString = "何日ですか？";
-                    str4 = "";
-                    ComboCtrl.SetComboBox(ComboCtrl.ComboType.HI, this.cmbDay, false, new string[] { str4, true.ToString() });
+                    infoText = "何日ですか？";
+                    ComboCtrl.SetComboBox(ComboCtrl.ComboType.HI, this.cmbDay, false, new string[] { "", true.ToString() });
                     // Day is written as two digits so it matches the combo's codes, for example 5
                     // becomes "05". If no item has that code, the selection is left to
                     // ComboCtrl.SelectCode.
-                    str = GmdLib.NumberToString(this._targetdata.Day, "00");
-                    ComboCtrl.SelectCode(this.cmbDay, str);
+                    code = GmdLib.NumberToString(this._targetdata.Day, "00");
+                    ComboCtrl.SelectCode(this.cmbDay, code);
                     break;
 
                 case CycleEntryForm.LNKMODE.ID04:
-                    nameToString = "くりかえす期間を入力してください";
+                    infoText = "くりかえす期間を入力してください";
                     if (this._targetdata.YukoYmFrom.Trim().Length > 0) {
                         this.txtYukoFrom.Text = this._targetdata.YukoYmFrom;
                     }
@@ -343,12 +340,12 @@ namespace SelroVo.Cashflow.App.Window {
                     break;
 
                 case CycleEntryForm.LNKMODE.ID05:
-                    nameToString = "金額を入力してください";
+                    infoText = "金額を入力してください";
                     this.txtKingaku.Text = GmdLib.NumberToString(this._targetdata.Kingaku);
                     break;
 
                 case CycleEntryForm.LNKMODE.ID06:
-                    nameToString = "その他の入出金の明細を入力してください（口座・資金繰り項目→必須）";
+                    infoText = "その他の入出金の明細を入力してください（口座・資金繰り項目→必須）";
                     // The account list is filtered by the entry's yyyymm. When that value is
                     // empty, cmbKoza_DropDown warns the user when the list is opened.
                     ComboCtrl.SetComboBox(ComboCtrl.ComboType.KOZA_SHOTEN_YM, this.cmbKoza, false, new string[] { this._targetdata.yyyymm });
@@ -363,7 +360,7 @@ namespace SelroVo.Cashflow.App.Window {
                 default:
                     break;
             }
-            this.lblInfo.useText = nameToString;
+            this.lblInfo.useText = infoText;
             this.SetDispControl(true);
         }
 
@@ -948,7 +945,7 @@ namespace SelroVo.Cashflow.App.Window {
         /// the offending control. Modes without a case always pass.
         /// </summary>
         private bool InputCheckResult() {
-            bool flag;
+            bool anyChecked;
             string sysyyyymm;
             string sikinCode;
             string sikinName;
@@ -962,14 +959,14 @@ namespace SelroVo.Cashflow.App.Window {
                         break;
                     }
                 case CycleEntryForm.LNKMODE.ID02: {
-                        flag = false;
+                        anyChecked = false;
                         for (int i = 0; i < this._chkBoxMonth.Length; i++) {
                             if (this._chkBoxMonth[i].Checked) {
-                                flag = true;
+                                anyChecked = true;
                                 break;
                             }
                         }
-                        if (!flag) {
+                        if (!anyChecked) {
                             GmdLib.MessageBoxShow("%1が選択されていません。\n必ず選択してください。".Replace("%1", "月"), GmdLib.msgmode.EXCLAMATION);
                             this._chkBoxMonth[0].Focus();
                             return false;

@@ -51,7 +51,7 @@ namespace SelroVo.Cashflow.App.Window
 		/// </summary>
 		private bool IsStartUp;
 		private bool IsKozaUpdFirst;
-		private void usrButton2_Click(object sender, EventArgs e)
+		private void btnPinCode_Click(object sender, EventArgs e)
 		{	//	暗証番号の変更
 			try
 			{
@@ -314,7 +314,6 @@ namespace SelroVo.Cashflow.App.Window
 		/// <returns></returns>
 		private bool SaveUserData()
 		{
-			bool rt = false;
 			//　使用者情報保存
 			Dt.UserName = txtName.Text;
 			Dt.ZipCode = txtAdrnm.Text;
@@ -323,7 +322,6 @@ namespace SelroVo.Cashflow.App.Window
 			Dt.Tel1 = txtTel.Text;
 			Dt.Fax1 = txtFax.Text;
 
-			rt = true;
 			//　入力情報をリセットする
 			txtName.Modified = false;
 			txtAdrnm.Modified = false;
@@ -332,9 +330,9 @@ namespace SelroVo.Cashflow.App.Window
 			txtTel.Modified = false;
 			txtFax.Modified = false;
 
-			return rt;
+			return true;
 		}
-		private void usrButton3_Click(object sender, EventArgs e)
+		private void btnKoza_Click(object sender, EventArgs e)
 		{	//　口座・現金の設定
 			try
 			{
@@ -641,7 +639,7 @@ namespace SelroVo.Cashflow.App.Window
 			this.btnPinCode.Text = "暗証番号を変更";
 			this.btnPinCode.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
 			this.btnPinCode.UseVisualStyleBackColor = true;
-			this.btnPinCode.Click += new System.EventHandler(this.usrButton2_Click);
+			this.btnPinCode.Click += new System.EventHandler(this.btnPinCode_Click);
 			// 
 			// groupBox3
 			// 
@@ -696,7 +694,7 @@ namespace SelroVo.Cashflow.App.Window
 			this.btnKoza.Text = "口座・現金の設定";
 			this.btnKoza.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
 			this.btnKoza.UseVisualStyleBackColor = true;
-			this.btnKoza.Click += new System.EventHandler(this.usrButton3_Click);
+			this.btnKoza.Click += new System.EventHandler(this.btnKoza_Click);
 			// 
 			// btnEnd
 			// 
