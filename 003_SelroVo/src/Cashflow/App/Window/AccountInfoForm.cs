@@ -66,7 +66,7 @@ namespace SelroVo.Cashflow.App.Window {
             this.lblDispName.Text = _target.KozaDispName;
             // The prefix is the first character of the type name in parentheses, e.g. 普通 gives
             // "(普)12345…"; OTHER shows "(現金)". Any other value leaves the prefix empty.
-            switch ((AppLib.KOZATYPE)AppLib.ObjectToKOZATYPE(_target.KozaType)) {
+            switch (AppLib.ObjectToKOZATYPE(_target.KozaType)) {
                 case AppLib.KOZATYPE.HUTUU:
                     kozatype = "(" + "普通".Substring(0, 1) + ")";
                     break;

@@ -92,7 +92,7 @@ namespace SelroVo.Cashflow.App.Window {
             this.btnClose.Text = "メニューに戻る";
             this.btnClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnClose.UseVisualStyleBackColor = true;
-            this.btnClose.Click += new System.EventHandler(this.btnClose_Click_1);
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // btnOutput
             // 
@@ -161,7 +161,7 @@ namespace SelroVo.Cashflow.App.Window {
             this.Name = "frm0060";
             this.picIconImage = ((System.Drawing.Image)(resources.GetObject("$this.picIconImage")));
             this.Text = "かんたん資金繰り表";
-            this.Load += new System.EventHandler(this.frm0060_Load_1);
+            this.Load += new System.EventHandler(this.frm0060_Load);
             this.pnlBaseBack.ResumeLayout(false);
             this.pnlBase.ResumeLayout(false);
             this.pnlBase.PerformLayout();

@@ -32,7 +32,7 @@ namespace SelroVo.Cashflow.App.Window
         /// </summary>
         /// <param name="sender">イベント発生オブジェクト</param>
         /// <param name="e">イベントオブジェクト</param>
-        private void frm0060_Load_1 ( object sender, EventArgs e )
+        private void frm0060_Load ( object sender, EventArgs e )
         {
             try
             {
@@ -124,13 +124,13 @@ namespace SelroVo.Cashflow.App.Window
                     return;
                 }
                 //開始年月から指定できる終了月を取得します
-                DateTime befDate1 = tmp_Sdate.AddMonths ( AppLib.GetIntervalMonthEd ( AppLib.INTERVALMODE.PRINT ) );
+                DateTime maxEndDate = tmp_Sdate.AddMonths ( AppLib.GetIntervalMonthEd ( AppLib.INTERVALMODE.PRINT ) );
                 // Equal months pass; only an end month later than start plus the allowed interval
                 // is rejected.
-                if ( befDate1 < tmp_Edate )
+                if ( maxEndDate < tmp_Edate )
                 {	//指定できる終了月より後の場合
                     GmdLib.MessageBoxShow ( "%1より後は、指定できません。"
-                        .Replace ( "%1", befDate1.ToString ( "yyyy年M月" ) ), GmdLib.msgmode.EXCLAMATION );
+                        .Replace ( "%1", maxEndDate.ToString ( "yyyy年M月" ) ), GmdLib.msgmode.EXCLAMATION );
                     txtEdate.Focus();
                     return;
                 }
@@ -215,7 +215,7 @@ namespace SelroVo.Cashflow.App.Window
         /// </summary>
         /// <param name="sender">イベント発生オブジェクト</param>
         /// <param name="e">イベントオブジェクト</param>
-        private void btnClose_Click_1 ( object sender, EventArgs e )
+        private void btnClose_Click ( object sender, EventArgs e )
 		{
 			try
 			{

@@ -366,10 +366,9 @@ namespace SelroVo.Cashflow.App.Window
 				REPORT_PARAM param = (REPORT_PARAM)e.Argument;
 
 				//印刷処理実行
-				bool result = rpt.OutRpt0020(param.StartYm, param.EndYm, param.tani);
 				// REPORT_PARAM is a struct, so param is a copy of the argument. The result only
 				// reaches the UI thread because it is assigned back through e.Result.
-				param.Result = result;
+				param.Result = rpt.OutRpt0020(param.StartYm, param.EndYm, param.tani);
 
 				//結果設定
 				e.Result = param;

@@ -153,7 +153,7 @@ namespace SelroVo.Cashflow.App.Window
             this.btnList.Text = "リスト追加";
             this.btnList.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnList.UseVisualStyleBackColor = true;
-            this.btnList.Click += new System.EventHandler(this.usrButton3_Click);
+            this.btnList.Click += new System.EventHandler(this.btnList_Click);
             // 
             // btnClose
             // 
@@ -281,17 +281,17 @@ namespace SelroVo.Cashflow.App.Window
         /// <summary>
         /// リスト追加
         /// </summary>
-        private void usrButton3_Click(object sender, EventArgs e)
+        private void btnList_Click(object sender, EventArgs e)
         {
             NaiyoEntryForm frm = new NaiyoEntryForm();
             // "Add" tells the edit form to create a new entry. An edit passes the content text in
             // this field instead.
             frm.naiyokbn = "Add";               //追加であることを渡す
-            DialogResult retu = frm.ShowDialog(this);
+            frm.ShowDialog(this);
             Dtgshow();
             // The new entry is found by the id the edit form reports. A row is selected only when
             // the grid has rows and the returned index is above 0.
-            int sel = GmdLib.GetSelectRow(frm.GetId, dtgNaiyou, (int)COL_DATE);
+            int sel = GmdLib.GetSelectRow(frm.GetId, dtgNaiyou, COL_DATE);
             if (dtgNaiyou.RowCount > 0 && sel > 0)
             {
                 dtgNaiyou.CurrentCell = dtgNaiyou[0, sel];      //追加した行を選択
@@ -401,17 +401,16 @@ namespace SelroVo.Cashflow.App.Window
                     naiyo = Convert.ToString(dtgNaiyou.Rows[e.RowIndex].Cells[COL_NAIYO].Value);      //内容
                     frm.naiyokbn = naiyobn;
                     frm.naiyo = naiyo;
-                    DialogResult retu = frm.ShowDialog(this);
+                    frm.ShowDialog(this);
                     frm.Dispose();      //フォームを破棄
                     Dtgshow();
                     // The grid is rebuilt after editing, so the row is found again by the content
                     // text it had before the edit.
-                    int sel = GmdLib.GetSelectRow(naiyobn, dtgNaiyou, (int)COL_NAIYO);
+                    int sel = GmdLib.GetSelectRow(naiyobn, dtgNaiyou, COL_NAIYO);
                     dtgNaiyou.CurrentCell = dtgNaiyou[0, sel];      //選択した行を選択
                     return;
                 case COL_DELBTN:       // 削除ボタン
-                    string strmsg = "";
-                    strmsg = dtgNaiyou[COL_NAIYO, e.RowIndex].Value.ToString();
+                    string strmsg = dtgNaiyou[COL_NAIYO, e.RowIndex].Value.ToString();
                     DialogResult dialogRetu =
                         GmdLib.MessageBoxShow("選択した情報を消します。いいですか？" + "\n\n%1".Replace("%1", "内容:" + strmsg + ""),
                                                    GmdLib.msgmode.QUESTION, MessageBoxDefaultButton.Button2);

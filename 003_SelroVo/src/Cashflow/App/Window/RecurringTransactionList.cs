@@ -80,7 +80,7 @@ namespace SelroVo.Cashflow.App.Window {
                 Log.SystemError(ex);
             }
 
-            // Focus is set even after an exception or an early return is not reached; the early
+            // Focus is set also after an exception (the catch above only logs it); the early
             // return skips this line.
             this.ActiveControl = this.dtgData;  // フォーカスをデータ一覧部に設定
         }
@@ -174,7 +174,7 @@ namespace SelroVo.Cashflow.App.Window {
             Array.Resize(ref infoColumn, COLSCOUNT + 1);        // １行に表示される列数 + 日付
 
             DataGridViewTextBoxColumn dvTextColumn;
-            int i = 0;
+            int i = COL_DATESTR;
 
             // 日付
             dvTextColumn = new DataGridViewTextBoxColumn();
@@ -296,7 +296,6 @@ namespace SelroVo.Cashflow.App.Window {
             DataColumn dtCol;
 
             try {
-                wkdt = new CYCLE_MSTDataTable();
                 _cycleLib = new CycleCtrl();
 
                 wkdt = _cycleLib.GetCycle();             // くりかえす入出金取得処理
@@ -417,7 +416,6 @@ namespace SelroVo.Cashflow.App.Window {
                 this.dtgData[COL_NAIYSTR, rNo].Value = dr["Naiyo"].ToString();
 
                 // 口座
-                strWk = "";
                 // The account ID is shown as its display name; a missing ID is converted with
                 // ObjectToInt before lookup.
                 strWk = _kozaLib.GetDispName(GmdLib.ObjectToInt(dr["KozaID"]));
@@ -427,7 +425,6 @@ namespace SelroVo.Cashflow.App.Window {
                 this.dtgData[COL_MEMOSTR, rNo].Value = dr["Memo"].ToString();
                 
                 // 資金繰項目名
-                strWk = "";
                 // The cash-flow item code is shown as its name from ShikinBunrui.
                 strWk = _shikinLib.GetWindowName(dr["BunruiCode"].ToString());
                 this.dtgData[COL_SIKINNM, rNo].Value = strWk;

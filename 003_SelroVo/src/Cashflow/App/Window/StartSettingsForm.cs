@@ -80,7 +80,7 @@ namespace SelroVo.Cashflow.App.Window {
 
 				//対象年月・前月文字列の格納
 				string yyyymm = this.txtStartDay.GetDateTime.ToString("yyyyMM");
-				string beforeym = "200001";
+				string beforeym = AppLib.SETUPYYYYMM;
 
 
 				//対象日以降の口座データを作成する
@@ -168,7 +168,7 @@ namespace SelroVo.Cashflow.App.Window {
 				foreach (IOTable.KOZA_MSTRow row in dt) {
 					// Only set-up accounts get a start month. The first failed update stops the
 					// loop and triggers the restore below.
-					if (row.SetupFlg == "1") {    //設定してない口座は、なにもしない
+					if (row.SetupFlg == AppLib.SETUPFLG_SETUP) {    //設定してない口座は、なにもしない
 						//使用開始年月を設定して、更新
 						row.BeginEdit();
 						row.UseEnableFrom = yyyymm;

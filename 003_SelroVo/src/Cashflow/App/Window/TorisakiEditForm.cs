@@ -87,7 +87,7 @@ namespace SelroVo.Cashflow.App.Window
             }
 
             // This form is created here but is not used afterwards in this method.
-            ContentSearchForm frmMenu = new ContentSearchForm();
+            new ContentSearchForm();
 
             // 入力された値をtri_defに登録
             if (Torikbn == "Add")

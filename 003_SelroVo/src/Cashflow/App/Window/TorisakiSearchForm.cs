@@ -138,7 +138,7 @@ namespace SelroVo.Cashflow.App.Window
             this.btnAdd.Text = "リスト追加";
             this.btnAdd.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnAdd.UseVisualStyleBackColor = true;
-            this.btnAdd.Click += new System.EventHandler(this.usrButton3_Click);
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
             // btnClose
             // 
@@ -281,7 +281,7 @@ namespace SelroVo.Cashflow.App.Window
         /// 拡張表示のフォームを表示させ、登録終了後は一覧を再表示し、
         /// 登録した取引先を選択状態にします。
         /// </summary>
-        private void usrButton3_Click(System.Object sender, System.EventArgs e)
+        private void btnAdd_Click(System.Object sender, System.EventArgs e)
         {
 
             // 拡張表示画面表示
@@ -334,14 +334,14 @@ namespace SelroVo.Cashflow.App.Window
             for (int i = 0; i < Rowcount; i++)
             {
                 //取引先選択時、値をセットして閉じる
-                if (dtgTori.Rows[i].Cells[3].Selected)
+                if (dtgTori.Rows[i].Cells[COL_DATE].Selected)
                 {
 
                     SelectIndex = i;
                     // selectDt gets the registration date (column 3) and selectTori the partner name
                     // (column 2). The caller reads them after Close.
-                    selectDt = System.Convert.ToString(dtgTori.Rows[SelectIndex].Cells[3].Value);
-                    selectTori = System.Convert.ToString(dtgTori.Rows[SelectIndex].Cells[2].Value);
+                    selectDt = System.Convert.ToString(dtgTori.Rows[SelectIndex].Cells[COL_DATE].Value);
+                    selectTori = System.Convert.ToString(dtgTori.Rows[SelectIndex].Cells[COL_TORIHIKISAKI].Value);
                     this.Close();
 
                 }
@@ -422,22 +422,20 @@ namespace SelroVo.Cashflow.App.Window
                     Dtgshow();
                     // strID is a local copy, so the lookup still works after the edit form has
                     // been disposed.
-                    var SelectRow = GmdLib.GetSelectRow(strID, dtgTori, 2);
+                    var SelectRow = GmdLib.GetSelectRow(strID, dtgTori, COL_TORIHIKISAKI);
                     dtgTori.CurrentCell = dtgTori[0, SelectRow];
                     break;
                 case COL_DELBTN:
-                    string Mess="";
-
-                    Mess = dtgTori[COL_TORIHIKISAKI, e.RowIndex].Value.ToString() ;
+                    string Mess = dtgTori[COL_TORIHIKISAKI, e.RowIndex].Value.ToString() ;
                   // Button2 is the default, so pressing Enter on the question does not delete
                   // anything.
-                  DialogResult StrMess1 = SelroVo.Ixnelia.App.Common.GmdLib.MessageBoxShow("選択した情報を消します。いいですか？\n\n%1".Replace("%1", "取引先:" + Mess + ""), SelroVo.Ixnelia.App.Common.GmdLib.msgmode.QUESTION, MessageBoxDefaultButton.Button2);
+                  DialogResult answer = SelroVo.Ixnelia.App.Common.GmdLib.MessageBoxShow("選択した情報を消します。いいですか？\n\n%1".Replace("%1", "取引先:" + Mess + ""), SelroVo.Ixnelia.App.Common.GmdLib.msgmode.QUESTION, MessageBoxDefaultButton.Button2);
 
-                    if (StrMess1 == System.Windows.Forms.DialogResult.Yes)
+                    if (answer == System.Windows.Forms.DialogResult.Yes)
                     {
                         // The partner is removed by its column 2 text, and the grid is reloaded
                         // only after a Yes answer.
-                        DfTori.ReMove((dtgTori[2, e.RowIndex].Value).ToString());
+                        DfTori.ReMove((dtgTori[COL_TORIHIKISAKI, e.RowIndex].Value).ToString());
                         Dtgshow();
                     }
                     break;
@@ -467,7 +465,7 @@ namespace SelroVo.Cashflow.App.Window
             DataGridViewTextBoxColumn col;
             DataGridViewImageColumn imgcol;
 
-            int colIndex = 0;
+            int colIndex = COL_DELBTN;
 
 
             imgcol = new DataGridViewImageColumn();
@@ -480,7 +478,7 @@ namespace SelroVo.Cashflow.App.Window
             Array.Resize(ref cols, colIndex + 1);
             cols[colIndex] = imgcol;
 
-            colIndex = 1;
+            colIndex = COL_UPDBTN;
 
             imgcol = new DataGridViewImageColumn();
             imgcol.Image = SelroVo.Ixnelia.App.Properties.Resources.IMG16_003;
@@ -492,7 +490,7 @@ namespace SelroVo.Cashflow.App.Window
             Array.Resize(ref cols, colIndex + 1);
             cols[colIndex] = imgcol;
 
-            colIndex = 2;
+            colIndex = COL_TORIHIKISAKI;
 
             col = new DataGridViewTextBoxColumn();
             col.HeaderText = "取引先";
@@ -507,10 +505,10 @@ namespace SelroVo.Cashflow.App.Window
             cols[colIndex] = col;
 
             // The date column and the five spare columns are bound in every mode but are visible
-            // only in debug builds. That keeps indexes 3 to 8 the same in both modes.
+            // only in debug mode (AppLib.IsDebug()). That keeps indexes 3 to 8 the same in both modes.
             bool Isdebug = SelroVo.Ixnelia.App.Common.AppLib.IsDebug();
 
-            colIndex = 3;
+            colIndex = COL_DATE;
 
             col = new DataGridViewTextBoxColumn();
             col.HeaderText = "登録日付";
@@ -520,7 +518,7 @@ namespace SelroVo.Cashflow.App.Window
             Array.Resize(ref cols, colIndex + 1);
             cols[colIndex] = col;
 
-            colIndex = 4;
+            colIndex = COL_YOBI1;
 
             col = new DataGridViewTextBoxColumn();
             col.HeaderText = "予備1";
@@ -530,7 +528,7 @@ namespace SelroVo.Cashflow.App.Window
             Array.Resize(ref cols, colIndex + 1);
             cols[colIndex] = col;
 
-            colIndex = 5;
+            colIndex = COL_YOBI2;
 
             col = new DataGridViewTextBoxColumn();
             col.HeaderText = "予備2";
@@ -540,7 +538,7 @@ namespace SelroVo.Cashflow.App.Window
             Array.Resize(ref cols, colIndex + 1);
             cols[colIndex] = col;
 
-            colIndex = 6;
+            colIndex = COL_YOBI3;
 
             col = new DataGridViewTextBoxColumn();
             col.HeaderText = "予備3";
@@ -550,7 +548,7 @@ namespace SelroVo.Cashflow.App.Window
             Array.Resize(ref cols, colIndex + 1);
             cols[colIndex] = col;
 
-            colIndex = 7;
+            colIndex = COL_YOBI4;
 
             col = new DataGridViewTextBoxColumn();
             col.HeaderText = "予備4";
@@ -560,7 +558,7 @@ namespace SelroVo.Cashflow.App.Window
             Array.Resize(ref cols, colIndex + 1);
             cols[colIndex] = col;
 
-            colIndex = 8;
+            colIndex = COL_YOBI5;
 
             col = new DataGridViewTextBoxColumn();
             col.HeaderText = "予備5";

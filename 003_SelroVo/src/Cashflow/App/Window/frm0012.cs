@@ -33,9 +33,8 @@ namespace SelroVo.Cashflow.App.Window
             // new entry.
             InitializeComponent();
             btnEnd.DialogResult = DialogResult.Cancel;
-            // The detail object is held by reference and changed in place on entry, so the
-            // caller's own instance is updated even if the dialog is later cancelled after a
-            // partial edit elsewhere.
+            // NyuShuDetail is a struct, so this is a copy. The caller gets the edited values only by
+            // reading GetDetail (UserSelect.InputMoveShikin reads it even after Cancel).
             _targetmst = value;
 
             //画面の属性をセットしておく。
@@ -49,7 +48,7 @@ namespace SelroVo.Cashflow.App.Window
         {
             get
             {
-                // Returns the same instance passed to the constructor; its fields are only
+                // Returns a copy of the stored detail; its fields are only
                 // overwritten when entry passes the input check.
                 return _targetmst;
             }

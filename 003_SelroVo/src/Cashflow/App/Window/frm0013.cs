@@ -279,8 +279,7 @@ namespace SelroVo.Cashflow.App.Window
 								TreeNode node = treKoumoku.SelectedNode;
 								KEIJOZAIMU keizai = AppLib.ObjectToKEIJOZAIMU(node.Parent.Tag);
 								string bunruicd = node.Tag.ToString();
-								string comment = GetComment(keizai, bunruicd);
-								lblComment.Text = comment;
+								lblComment.Text = GetComment(keizai, bunruicd);
 						}
 						catch (Exception exp)
 						{
