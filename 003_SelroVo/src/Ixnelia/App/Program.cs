@@ -41,12 +41,12 @@ namespace SelroVo.Ixnelia.App
                 //多重起動防止
                 if (!mutex.WaitOne(0, false) || !SubProcess.LockExec())
                 {
-                    GmdLib.MessageBoxShow("すでにＹｏｕ助ちゃんが実行されています。", GmdLib.msgmode.INFORMATION);
+                    GmdLib.MessageBoxShow(MsgConst.MSG_INF0012, GmdLib.msgmode.INFORMATION);
 
                     return;
                 }
 
-                //前回起動時処理
+                //初回起動時処理
                 FirstExecProcess();
 
                 //デモ版の場合
@@ -66,7 +66,7 @@ namespace SelroVo.Ixnelia.App
                 //初期設定が行われているか
                 if (!IsSystemSetting())
                 {
-                    GmdLib.MessageBoxShow("初期設定が完了していません！！\n%1を終了します。".Replace("%1", "Ｙｏｕ助ちゃん"), GmdLib.msgmode.ERROR);
+                    GmdLib.MessageBoxShow(MsgConst.MSG_ERR0003.Replace("%1", GmdLib.APPLICATION_NAME), GmdLib.msgmode.ERROR);
 
                     return;
                 }
@@ -144,7 +144,7 @@ namespace SelroVo.Ixnelia.App
         }
 
         /// <summary>
-        /// 前回起動時処理
+        /// 初回起動時処理
         /// </summary>
         private static void FirstExecProcess()
         {

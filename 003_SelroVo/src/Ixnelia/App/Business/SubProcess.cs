@@ -123,7 +123,7 @@ namespace SelroVo.Ixnelia.App.Business
             DFCtrl.IOTable.NYUSHUH_TRNDataTable headTable = null;
 
             headTable = cntNyusyu.GetNyushuHead(targetym);
-            // A header row for the month must already exist, because an empty table throws here.
+            // GetNyushuHead always returns one row (a default row when none is saved yet).
             headRow = headTable[0];
             headRow.BeginEdit();
             headRow.YYYYMM = targetym;
@@ -326,9 +326,7 @@ namespace SelroVo.Ixnelia.App.Business
                         {
                             //入出金予定表の取得結果データが存在しない場合と
                             //有効開始月より前の場合は、先月残のみで残高を更新する
-                            DFCtrl.AccountController.UPDMODE updmode = DFCtrl.AccountController.UPDMODE.SET;
-                            decimal zandaka = zandatmp;
-                            cntKoza.UpdateKozaZan(updmode, targetym, row.KozaID, zandaka);
+                            cntKoza.UpdateKozaZan(DFCtrl.AccountController.UPDMODE.SET, targetym, row.KozaID, zandatmp);
                         }
                         else
                         {
@@ -340,8 +338,7 @@ namespace SelroVo.Ixnelia.App.Business
                             zandaka -= GmdLib.ObjectToDecimal(dt.Compute("SUM(ShukinGaku)", "DataType='" + ((int)NyushuPlanDataType.Idou).ToString() + "' AND KozaID=" + row.KozaID));
                             zandaka += GmdLib.ObjectToDecimal(dt.Compute("SUM(NyukinGaku)", "DataType='" + ((int)NyushuPlanDataType.Idou).ToString() + "' AND SendKozaID=" + row.KozaID));
 
-                            DFCtrl.AccountController.UPDMODE updmode = DFCtrl.AccountController.UPDMODE.SET;
-                            cntKoza.UpdateKozaZan(updmode, targetym, row.KozaID, zandaka + zandatmp);
+                            cntKoza.UpdateKozaZan(DFCtrl.AccountController.UPDMODE.SET, targetym, row.KozaID, zandaka + zandatmp);
                         }
                     }
 
@@ -364,7 +361,7 @@ namespace SelroVo.Ixnelia.App.Business
         /// <returns></returns>
         public bool BackupDataProc()
         {
-            string zipfile = DFCtrl.Common.GetSystemPath(DFCtrl.Common.PATHTYPE.BaseData) + "bkdata";
+            string zipfile = DFCtrl.Common.GetSystemPath(DFCtrl.Common.PATHTYPE.BaseData) + AppLib.BACKUP_FILE_NAME;
 
             string datefile = AppLib.GetSysdate().ToString("yyyyMMddHHmmss") + ".tmp";
             bool hasfile = false;
@@ -437,7 +434,7 @@ namespace SelroVo.Ixnelia.App.Business
         public bool RestoreDataProc(params string[] nonRestoreFile)
         {
             //バックアップファイルのパス
-            string zipfile = DFCtrl.Common.GetSystemPath(DFCtrl.Common.PATHTYPE.BaseData) + "bkdata";
+            string zipfile = DFCtrl.Common.GetSystemPath(DFCtrl.Common.PATHTYPE.BaseData) + AppLib.BACKUP_FILE_NAME;
 
             string datafolder = DFCtrl.Common.GetSystemPath(DFCtrl.Common.PATHTYPE.Data);
             string basefolder = DFCtrl.Common.GetSystemPath(DFCtrl.Common.PATHTYPE.BaseData) + "Data\\";
@@ -521,9 +518,9 @@ namespace SelroVo.Ixnelia.App.Business
             {
                 //不要になったワークデータフォルダが残っていれば削除する
                 string folder = DFCtrl.Common.GetSystemPath(DFCtrl.Common.PATHTYPE.Data);
-                if (System.IO.Directory.Exists(folder + "200001".Substring(0, 4)))
+                if (System.IO.Directory.Exists(folder + AppLib.SETUPYYYYMM.Substring(0, 4)))
                 {
-                    System.IO.Directory.Delete(folder + "200001".Substring(0, 4), true);
+                    System.IO.Directory.Delete(folder + AppLib.SETUPYYYYMM.Substring(0, 4), true);
                 }
 
 
@@ -532,7 +529,7 @@ namespace SelroVo.Ixnelia.App.Business
                 // Log names are compared as yyyyMM numbers against the month twelve months back. A
                 // log from exactly twelve months ago is kept, and one from thirteen is deleted.
                 // The extension is not checked.
-                int targetYm = int.Parse(DateTime.Now.AddMonths(-12).ToString("yyyyMM"));
+                int targetYm = int.Parse(DateTime.Now.AddMonths(-AppLib.LOG_SAVE_MONTH).ToString("yyyyMM"));
                 int tmpYm = 0;
                 foreach (string target in System.IO.Directory.GetFiles(folder))
                 {
@@ -595,7 +592,7 @@ namespace SelroVo.Ixnelia.App.Business
         public static bool IsFirstExec()
         {
             string path = DFCtrl.Common.GetSystemPath(DFCtrl.Common.PATHTYPE.BaseData);
-            path = System.IO.Path.Combine(path, "nonfirst");
+            path = System.IO.Path.Combine(path, AppLib.NON_FIRST_FILE);
             if (System.IO.File.Exists(path))
             {
                 return false;
@@ -609,7 +606,7 @@ namespace SelroVo.Ixnelia.App.Business
         {
 
             string path = DFCtrl.Common.GetSystemPath(DFCtrl.Common.PATHTYPE.BaseData);
-            path = System.IO.Path.Combine(path, "nonfirst");
+            path = System.IO.Path.Combine(path, AppLib.NON_FIRST_FILE);
             System.IO.FileStream fs = null;
             try
             {
@@ -639,9 +636,9 @@ namespace SelroVo.Ixnelia.App.Business
         public static void ChangeUpdatePG()
         {
             string path = DFCtrl.Common.GetSystemPath(DFCtrl.Common.PATHTYPE.Program);
-            path = System.IO.Path.Combine(path, "VersionCheck.exe");
+            path = System.IO.Path.Combine(path, AppLib.UPDATE_EXE);
             string path_ = DFCtrl.Common.GetSystemPath(DFCtrl.Common.PATHTYPE.Program);
-            path_ = System.IO.Path.Combine(path_, "_VersionCheck.exe");
+            path_ = System.IO.Path.Combine(path_, AppLib.NEW_UPDATE_EXE);
             string path_BK = DFCtrl.Common.GetSystemPath(DFCtrl.Common.PATHTYPE.Program);
             path_BK = System.IO.Path.Combine(path_BK, "verchk_BK.exe");
 

@@ -62,7 +62,7 @@ namespace SelroVo.Ixnelia.App.Business
 		/// </summary>
 		public struct ShikinBunrui
 		{
-			//名称
+			//資金繰り項目コード
 			public string Code;
 
 			//入出金区分
@@ -75,10 +75,10 @@ namespace SelroVo.Ixnelia.App.Business
 			public string BunruiCode;
 
 
-			//フォーム名
+			//画面表示名
 			public string WindowName;
 
-			//呼出場所
+			//説明
 			public string Comment;
 		}
 

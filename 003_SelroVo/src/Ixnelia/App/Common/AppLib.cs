@@ -141,10 +141,8 @@ namespace SelroVo.Ixnelia.App.Common
         internal static AppLib.NYUSHUKBN ObjectToNYUSHUKBN(object value)
         {
             // A null or empty value maps to NYUSHUKBN.NONE (9), not to NYUKIN (0).
-            AppLib.NYUSHUKBN rtn = (AppLib.NYUSHUKBN)ChangedEnum(value, typeof(AppLib.NYUSHUKBN),
-                (object)AppLib.NYUSHUKBN.NONE);
-
-            return rtn;
+            return (AppLib.NYUSHUKBN)ChangedEnum(value, typeof(AppLib.NYUSHUKBN),
+                AppLib.NYUSHUKBN.NONE);
         }
 
         /// <summary>
@@ -155,10 +153,8 @@ namespace SelroVo.Ixnelia.App.Common
         internal static AppLib.DATATYPE ObjectToDATATYPE(object value)
         {
             // A null or empty value maps to DATATYPE.NONE (99).
-            AppLib.DATATYPE rtn = (AppLib.DATATYPE)ChangedEnum(value, typeof(AppLib.DATATYPE),
-                (object)AppLib.DATATYPE.NONE);
-
-            return rtn;
+            return (AppLib.DATATYPE)ChangedEnum(value, typeof(AppLib.DATATYPE),
+                AppLib.DATATYPE.NONE);
         }
 
         /// <summary>
@@ -169,10 +165,8 @@ namespace SelroVo.Ixnelia.App.Common
         internal static AppLib.KEIJOZAIMU ObjectToKEIJOZAIMU(object value)
         {
             // A null or empty value maps to KEIJOZAIMU.NONE (99).
-            AppLib.KEIJOZAIMU rtn = (AppLib.KEIJOZAIMU)ChangedEnum(value, typeof(AppLib.KEIJOZAIMU),
-                (object)AppLib.KEIJOZAIMU.NONE);
-
-            return rtn;
+            return (AppLib.KEIJOZAIMU)ChangedEnum(value, typeof(AppLib.KEIJOZAIMU),
+                AppLib.KEIJOZAIMU.NONE);
         }
 
         /// <summary>
@@ -183,10 +177,8 @@ namespace SelroVo.Ixnelia.App.Common
         internal static AppLib.KOZATYPE ObjectToKOZATYPE(object value)
         {
             // A null or empty value maps to KOZATYPE.NONE (999).
-            AppLib.KOZATYPE rtn = (AppLib.KOZATYPE)ChangedEnum(value, typeof(AppLib.KOZATYPE),
-                (object)AppLib.KOZATYPE.NONE);
-
-            return rtn;
+            return (AppLib.KOZATYPE)ChangedEnum(value, typeof(AppLib.KOZATYPE),
+                AppLib.KOZATYPE.NONE);
         }
 
         /// <summary>
@@ -235,9 +227,7 @@ namespace SelroVo.Ixnelia.App.Common
         /// <returns></returns>
         internal static DateTime GetSysdate()
         {
-            DateTime rtn = DateTime.Now;
-
-            return rtn;
+            return DateTime.Now;
         }
 
         #endregion
@@ -250,13 +240,9 @@ namespace SelroVo.Ixnelia.App.Common
         /// <returns></returns>
         internal static string GetTmpExlFilePath()
         {
-            string rtn = "";
-
             // The template name is appended directly, so the MST system path must already end with
             // a separator.
-            rtn = SelroVo.Ixnelia.DFCtrl.Common.GetSystemPath(SelroVo.Ixnelia.DFCtrl.Common.PATHTYPE.MST) + EXL_TEMPNAME;
-
-            return rtn;
+            return SelroVo.Ixnelia.DFCtrl.Common.GetSystemPath(SelroVo.Ixnelia.DFCtrl.Common.PATHTYPE.MST) + EXL_TEMPNAME;
         }
 
         #endregion
@@ -271,12 +257,9 @@ namespace SelroVo.Ixnelia.App.Common
         /// <returns></returns>
         internal static int GetYukoDay(string yyyymm, int day)
         {
-            int rtn = 0;
             int lastday;
 
-            rtn = GetYukoDay(yyyymm, day, out lastday);
-
-            return rtn;
+            return GetYukoDay(yyyymm, day, out lastday);
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace SelroVo.Ixnelia.App.Common
 			//コンボキーとなるキー項目（システム共通）
 			NYUSHU = 1,
 			/// <summary>
-			/// DAYSTR to SHUKEIDAY take the implicit values 2 to 5. The default branch filters the
+			/// DAYSTR to KOUZATYPE take the implicit values 2 to 5. The default branch filters the
 			/// XML rows by these integers, so renumbering changes which rows load.
 			/// </summary>
 			DAYSTR,
@@ -286,7 +286,7 @@ namespace SelroVo.Ixnelia.App.Common
 				}
 				else
 				{
-					// An empty year-month gives code 99, which sorts after every real day.
+					// With a year-month, the month-end row takes the month's last day as its code.
 					dr[FIELD_CODE] = GmdLib.NumberToString(dayNum, "00");
 				}
 

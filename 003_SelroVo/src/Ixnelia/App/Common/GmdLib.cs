@@ -213,16 +213,13 @@ namespace SelroVo.Ixnelia.App.Common
 		/// </summary>
 		public static DialogResult MessageBoxShow(string msgstrid,msgmode mode)
 		{
-			MessageBoxDefaultButton defbtn = MessageBoxDefaultButton.Button1;
-			return GmdLib.MessageBoxShow(msgstrid,mode,defbtn);
+			return GmdLib.MessageBoxShow(msgstrid,mode,MessageBoxDefaultButton.Button1);
 		}
 		/// <summary>
 		/// 通知表示,確認のモードで表示する場合に使用します
 		/// </summary>
 		public static DialogResult MessageBoxShow(string msgstrid,msgmode mode,MessageBoxDefaultButton defbtn)
 		{
-			DialogResult rc = DialogResult.Cancel;
-			
 			MessageBoxButtons lblbtn = MessageBoxButtons.OK;
 			MessageBoxIcon    lblico = MessageBoxIcon.None;
 			// モード別に設定
@@ -254,8 +251,7 @@ namespace SelroVo.Ixnelia.App.Common
 			msgstrid = msgstrid.Replace("\t","\u3000\u3000\u3000\u3000");
 			//複数行の場合最長文字の位置を保障し表示位置を最大文字数で整列します
 			msgstrid = GmdLib.StringMultiLineFixed(msgstrid);
-			rc = MessageBox.Show(msgstrid,GmdLib.APPLICATION_NAME,lblbtn,lblico,defbtn);
-			return rc;
+			return MessageBox.Show(msgstrid,GmdLib.APPLICATION_NAME,lblbtn,lblico,defbtn);
 		}
 		/// <summary>
 		/// 文字日付"****/**/**"で返却します
@@ -285,7 +281,6 @@ namespace SelroVo.Ixnelia.App.Common
 			int maxlen = 0;
 
 			string[] buf = value.Split(char.Parse("\n"));
-			string rtn;
 			for(int cnt=0;cnt<buf.Length; cnt++)
 			{
 				if (maxlen < buf[cnt].Length) maxlen = buf[cnt].Length;
@@ -294,8 +289,7 @@ namespace SelroVo.Ixnelia.App.Common
 			{
 				buf[cnt] = buf[cnt].PadRight(maxlen,char.Parse("\u3000"));
 			}
-			rtn = string.Join("\n",buf);
-			return rtn;
+			return string.Join("\n",buf);
 		}
 		#endregion
 
@@ -324,7 +318,7 @@ namespace SelroVo.Ixnelia.App.Common
 			for(icnt=0;icnt<prohibition.Length;icnt++)
 			{
 				cnvchr = "!" + icnt.ToString("000");
-				ret = ret.Replace(cnvchr,"[" + prohibition[icnt].ToString()+ "]");
+				ret = ret.Replace(cnvchr,"[" + prohibition[icnt]+ "]");
 			}
 			//シングルコーテーションを置き換える
 			ret = ret.Replace("'","''");

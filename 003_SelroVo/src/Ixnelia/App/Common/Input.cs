@@ -16,7 +16,7 @@ namespace SelroVo.Ixnelia.App.Common
         {
             //システム利用年月旬の取得
             SystemDataCtrl DfsysData = new SystemDataCtrl();
-            string strSystemUseym = DfsysData.SystemUseYMD;  //システム利用年月（西暦６桁（YYYYMM））
+            string strSystemUseym = DfsysData.SystemUseYMD;  //システム利用開始年月日（西暦８桁（YYYYMMDD））
 
             //未入力チェック　未入力の場合はOKで
             SystemUseYm = "";
@@ -55,7 +55,7 @@ namespace SelroVo.Ixnelia.App.Common
         {
             //システム利用年月旬の取得
             SystemDataCtrl DfsysData = new SystemDataCtrl();
-            string strSystemUseym = DfsysData.SystemUseYMD;  //システム利用年月（西暦６桁（YYYYMM））
+            string strSystemUseym = DfsysData.SystemUseYMD;  //システム利用開始年月日（西暦８桁（YYYYMMDD））
 
             //未入力チェック　未入力の場合はOKで
             SystemUseYmd = "";
