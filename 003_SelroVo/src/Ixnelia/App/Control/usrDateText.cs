@@ -146,8 +146,8 @@ namespace SelroVo.Ixnelia.App.Control
                 DateTime Res = DateTime.MinValue;
                 string Tmp;
 
-                // The check uses the padded, separator-free text. An empty box yields an empty
-                // string here, because the padding widths apply only to segments that exist.
+                // TextNonSlash zero-pads every mask segment, so it is not empty even for an empty
+                // box ("    /" gives "000000"); empty or partial entries are rejected by IsDate below.
                 if (this.TextNonSlash.Trim().Length > 0)
                 {
                     switch (this._Mask)

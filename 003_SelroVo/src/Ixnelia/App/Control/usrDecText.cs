@@ -124,16 +124,9 @@ namespace SelroVo.Ixnelia.App.Control
         {
             get
             {
-                decimal rtndec;
-                string txtstr;
-
-                txtstr = this.Text;
-
                 // The comma-free text is parsed, so empty text or a lone "-" throws
                 // FormatException.
-                rtndec = decimal.Parse(txtstr);
-
-                return rtndec;
+                return decimal.Parse(this.Text);
             }
         }
 
@@ -279,13 +272,13 @@ namespace SelroVo.Ixnelia.App.Control
                 }
 
                 // 数値 入力可
-                if ((int)e.KeyCode >= (int)Keys.D0 &&
-                    (int)e.KeyCode <= (int)Keys.D9)
+                if (e.KeyCode >= Keys.D0 &&
+                    e.KeyCode <= Keys.D9)
                 {
                     inputKeyOk = true;
                 }
-                else if ((int)e.KeyCode >= (int)Keys.NumPad0 &&
-                    (int)e.KeyCode <= (int)Keys.NumPad9)
+                else if (e.KeyCode >= Keys.NumPad0 &&
+                    e.KeyCode <= Keys.NumPad9)
                 {
                     inputKeyOk = true;
                 }

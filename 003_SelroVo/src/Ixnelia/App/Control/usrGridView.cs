@@ -22,7 +22,7 @@ namespace SelroVo.Ixnelia.App.Control
 
         private DataGridViewTextBoxEditingControl TextEditCtrl;
         private int editingCol;
-        private KeyPressEventHandler handle;
+        private KeyPressEventHandler keyPressHandler;
         private IContainer components;
 
         // Constants
@@ -116,8 +116,8 @@ namespace SelroVo.Ixnelia.App.Control
 
             // Paired with the removal in OnCellEndEdit. The grid can reuse the same editing
             // control, so the handler is detached there to keep one subscription per edit.
-            handle = new KeyPressEventHandler(TextEditCtrl_KeyPress);
-            TextEditCtrl.KeyPress += handle;
+            keyPressHandler = new KeyPressEventHandler(TextEditCtrl_KeyPress);
+            TextEditCtrl.KeyPress += keyPressHandler;
 
             base.OnEditingControlShowing(e);
         }
@@ -222,7 +222,7 @@ namespace SelroVo.Ixnelia.App.Control
                 // Unhooks the handler added in OnEditingControlShowing. Otherwise the next edit,
                 // possibly on the same control in another column, would run the filter more than
                 // once.
-                this.TextEditCtrl.KeyPress -= handle;
+                this.TextEditCtrl.KeyPress -= keyPressHandler;
                 this.TextEditCtrl = null;
             }
             base.OnCellEndEdit(e);

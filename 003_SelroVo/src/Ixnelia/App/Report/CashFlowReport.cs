@@ -64,7 +64,7 @@ namespace SelroVo.Ixnelia.App.Report
         private const int COL_SSYOKEI = 18;
         //繰越行
         private const int COL_KURIKOSI = 24;
-        //終了行
+        //終了列
         private const int COL_END = 24;
         //データ部列数
         private const int COLS_DATA = 22;
@@ -243,7 +243,6 @@ namespace SelroVo.Ixnelia.App.Report
         /// <returns></returns>
         private bool GetSumRec()
         {
-            bool rtn = true;
             int maxDay = 1;
             int span;
             CashFlowDataSet.SumRecDataTable SumTbl = new CashFlowDataSet.SumRecDataTable();
@@ -306,8 +305,6 @@ namespace SelroVo.Ixnelia.App.Report
         /// <returns></returns>
         private bool GetRptData(DateTime targetDay)
         {
-            bool rtn = false;
-
             string yearmonth = targetDay.ToString("yyyyMM");
             int getrow = 0;
 
@@ -418,8 +415,7 @@ namespace SelroVo.Ixnelia.App.Report
                 }
             }
 
-            rtn = true;
-            return rtn;
+            return true;
         }
 
         /// <summary>
@@ -440,7 +436,6 @@ namespace SelroVo.Ixnelia.App.Report
         /// <returns></returns>
         private int GetSyukeiKbn(int day, out int span)
         {
-            int rtn = 0;
             span = 1;
 
             switch (_rpttyp)
@@ -462,8 +457,7 @@ namespace SelroVo.Ixnelia.App.Report
             // day / span is integer division on the zero-based day. Example with span 5: days 1 to
             // 5 give 0, day 6 gives 1, day 31 clamps to 30 and gives 5. With span 30, every day
             // gives 0.
-            rtn = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(day / span)));
-            return rtn;
+            return Convert.ToInt32(Math.Ceiling(Convert.ToDouble(day / span)));
         }
 
         /// <summary>
@@ -519,8 +513,8 @@ namespace SelroVo.Ixnelia.App.Report
 
             //フォーマットのﾃﾞｰﾀをコピー
             range1 = (Excel.Range)objsheet.Columns[3];
-            range2 = (Excel.Range)objsheet.Columns[24];
-            range1 = (Excel.Range)objsheet.get_Range(range1, range2);
+            range2 = (Excel.Range)objsheet.Columns[COL_END];
+            range1 = objsheet.get_Range(range1, range2);
             // The template columns 3 to 24 are copied and inserted as a new block for this month,
             // carrying the row layout made in SetFormatPage.
             range1.Copy();
@@ -673,11 +667,11 @@ namespace SelroVo.Ixnelia.App.Report
             Excel.Range range2 = null;
 
             string copyRange = "";
-            CashFlowDataSet.SumRecDataTable De = (CashFlowDataSet.SumRecDataTable)_rptDs.Tables[TBLSUM];
+            CashFlowDataSet.SumRecDataTable SumTbl = (CashFlowDataSet.SumRecDataTable)_rptDs.Tables[TBLSUM];
 
             int startrow = ROW_START;
             //日(集計区分)
-            foreach (CashFlowDataSet.SumRecRow swrow in De)
+            foreach (CashFlowDataSet.SumRecRow swrow in SumTbl)
             {
                 //各月の入出金最大表示件数取得
                 int max = swrow.MaxRow;
@@ -749,8 +743,8 @@ namespace SelroVo.Ixnelia.App.Report
 
             int bgnCol = objsheet.get_Range(RNG_HEAD).Column;
             range1 = (Excel.Range)objsheet.Columns[bgnCol];
-            range2 = (Excel.Range)objsheet.Columns[24];
-            range1 = (Excel.Range)objsheet.get_Range(range1, range2);
+            range2 = (Excel.Range)objsheet.Columns[COL_END];
+            range1 = objsheet.get_Range(range1, range2);
             range1.Delete(Excel.XlDeleteShiftDirection.xlShiftToLeft);
 
             // Clears the copy marquee left by the template copies.
@@ -771,14 +765,11 @@ namespace SelroVo.Ixnelia.App.Report
             // that month's last column before DelCell removes the template columns.
             int mvcol = COLS_DATA * (cnt + 1);
 
-            string rngPrintArea;
             Excel.Range range1 = null;
 
-            range1 = objsheet.get_Range(objsheet.Cells[1, 1], objsheet.Cells[endrow, 24 + mvcol]);
+            range1 = objsheet.get_Range(objsheet.Cells[1, 1], objsheet.Cells[endrow, COL_END + mvcol]);
             //印刷範囲を設定する
-            rngPrintArea = range1.get_Address();
-
-            objsheet.PageSetup.PrintArea = rngPrintArea;
+            objsheet.PageSetup.PrintArea = range1.get_Address();
 
             Com.RangeClose(ref range1);
 

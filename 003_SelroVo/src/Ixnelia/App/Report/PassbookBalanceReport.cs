@@ -161,8 +161,6 @@ namespace SelroVo.Ixnelia.App.Report
         /// <returns>True:正常,False:取得エラー</returns>
         private bool GetRptData(int kozaID)
         {
-            bool ret = false;
-
             AccountController kozaCtrl = new AccountController();
             CashInOutController nyusyuCtrl = new CashInOutController();
             PassbookBalanceDataSet.ReportDataDataTable tblCheck  = new PassbookBalanceDataSet.ReportDataDataTable();
@@ -194,11 +192,11 @@ namespace SelroVo.Ixnelia.App.Report
 
             // The system start month; when the report month equals it, the opening row is titled
             // as the opening balance rather than the prior month-end balance.
-            string zentukiyymm = DateTime.Parse(GmdLib.StrYmdToSlashStr(sysdt.SystemUseYMD)).ToString("yyyyMM");
+            string systemUseYm = DateTime.Parse(GmdLib.StrYmdToSlashStr(sysdt.SystemUseYMD)).ToString("yyyyMM");
             
             // The running balance starts from the carried balance; every following row adds its
             // deposit and subtracts its withdrawal.
-            decimal sumNyukin = GetLastZandaka(_yyyymm, kozaID);
+            decimal zandaka = GetLastZandaka(_yyyymm, kozaID);
 
             //繰越みなし、前月位よに表示させる
             dr = tblCheck.NewReportDataRow();
@@ -209,7 +207,7 @@ namespace SelroVo.Ixnelia.App.Report
             dr.Day = " ";  // 前月末残高
 
             dr.IntDay = 0;
-            if (_yyyymm == zentukiyymm)
+            if (_yyyymm == systemUseYm)
             {
             dr.Utiwake = "開始残高";
             }
@@ -217,20 +215,20 @@ namespace SelroVo.Ixnelia.App.Report
             {
                 dr.Utiwake = "前月末残高";
             }
-            dr.Zandaka = GmdLib.NumberToString(sumNyukin);
+            dr.Zandaka = GmdLib.NumberToString(zandaka);
             dr.CheckFlg = false;
             dr.EndEdit();
             tblCheck.AddReportDataRow(dr);
 
 
-            decimal sumShukin = 0;
+            decimal kingaku = 0;
 
             foreach (DataRowView mem in dv)        //大枠の口座全部を見て、データテーブルdtをforeachで回してる。
             {
                 AppLib.DATATYPE dataType = AppLib.ObjectToDATATYPE(mem["DataType"]);
 
                 AppLib.NYUSHUKBN nyuSyu = AppLib.NYUSHUKBN.NONE;
-                sumShukin = 0;
+                kingaku = 0;
 
                 // For a fund transfer the direction depends on which side this account is: as
                 // SendkozaID the deposit amount is added, otherwise the withdrawal amount is
@@ -239,24 +237,24 @@ namespace SelroVo.Ixnelia.App.Report
                 {
                     if (kozaID == GmdLib.ObjectToInt(mem["SendkozaID"]))    //送る口座が、
                     {
-                        sumNyukin += GmdLib.ObjectToDecimal(mem["NyukinGaku"]);
+                        zandaka += GmdLib.ObjectToDecimal(mem["NyukinGaku"]);
                         nyuSyu = AppLib.NYUSHUKBN.NYUKIN;
                     }
                     else  //贈り先の口座の場合は、出金する
                     {
-                        sumNyukin -= GmdLib.ObjectToDecimal(mem["ShukinGaku"]);
+                        zandaka -= GmdLib.ObjectToDecimal(mem["ShukinGaku"]);
                         nyuSyu = AppLib.NYUSHUKBN.SYUKIN;
                     }
                     // For transfers the shown amount is always the withdrawal amount, whichever
                     // side this account is on.
-                    sumShukin = GmdLib.ObjectToDecimal(mem["ShukinGaku"]);
+                    kingaku = GmdLib.ObjectToDecimal(mem["ShukinGaku"]);
                 }
                 else
                 {
                     // Both amounts are applied, so a row carrying deposit 1,000 and withdrawal 300
                     // moves the balance by +700 even though only one of them is printed.
-                    sumNyukin += GmdLib.ObjectToDecimal(mem["NyukinGaku"]);
-                    sumNyukin -= GmdLib.ObjectToDecimal(mem["ShukinGaku"]);
+                    zandaka += GmdLib.ObjectToDecimal(mem["NyukinGaku"]);
+                    zandaka -= GmdLib.ObjectToDecimal(mem["ShukinGaku"]);
                     nyuSyu = AppLib.ObjectToNYUSHUKBN(mem["NyuShuKbn"]);
 
                     switch (nyuSyu)
@@ -264,13 +262,13 @@ namespace SelroVo.Ixnelia.App.Report
                         //入金区分が「入金」の場合
                         case AppLib.NYUSHUKBN.NYUKIN:
 
-                            sumShukin = GmdLib.ObjectToDecimal(mem["NyukinGaku"]);
+                            kingaku = GmdLib.ObjectToDecimal(mem["NyukinGaku"]);
                             break;
 
                         //入金区分が「出金」の場合
                         case AppLib.NYUSHUKBN.SYUKIN:
 
-                            sumShukin = GmdLib.ObjectToDecimal(mem["ShukinGaku"]);
+                            kingaku = GmdLib.ObjectToDecimal(mem["ShukinGaku"]);
                             break;
                     }
                 }
@@ -306,16 +304,16 @@ namespace SelroVo.Ixnelia.App.Report
                     //入金区分が「入金」の場合
                     case AppLib.NYUSHUKBN.NYUKIN:
 
-                        dr.Nyukin = GmdLib.NumberToString(sumShukin);                     
+                        dr.Nyukin = GmdLib.NumberToString(kingaku);                     
                         break;
 
                     //入金区分が「出金」の場合
                     case AppLib.NYUSHUKBN.SYUKIN:
 
-                        dr.Shukin = GmdLib.NumberToString(sumShukin);
+                        dr.Shukin = GmdLib.NumberToString(kingaku);
                         break;
                 }
-                dr.Zandaka = GmdLib.NumberToString(sumNyukin);
+                dr.Zandaka = GmdLib.NumberToString(zandaka);
                 dr.CheckFlg = Convert.ToBoolean(mem["CheckFlg"]);
                 #endregion
 
@@ -332,8 +330,7 @@ namespace SelroVo.Ixnelia.App.Report
                 tbl.ImportRow(mem.Row);
             }
             _rptDs.Tables.Add(tbl);	
-            ret = true;
-            return ret;
+            return true;
         }
         /// <summary>
         /// シートヘッダ作成
@@ -392,7 +389,7 @@ namespace SelroVo.Ixnelia.App.Report
 
             //前月末金額を当月開始残高に計算、出力
             //当月あるかチェック
-            string zentukiyymm = DateTime.Parse(GmdLib.StrYmdToSlashStr(sysdt.SystemUseYMD)).ToString("yyyyMM");
+            string systemUseYm = DateTime.Parse(GmdLib.StrYmdToSlashStr(sysdt.SystemUseYMD)).ToString("yyyyMM");
             // First day of the report month; one month back from it gives the month whose stored
             // balance is carried forward, e.g. 202401 looks up 202312.
             DateTime kijyunmonth = DateTime.Parse(GmdLib.StrYmdToSlashStr(yyyymm + "01")); //基準日取得
@@ -403,7 +400,7 @@ namespace SelroVo.Ixnelia.App.Report
             //前月末日付チェック、開始残高あるかどうかをチェック
 
             //当月過去比較年月は、前月位より表示させる
-            if (yyyymm == zentukiyymm) //開始月だったら
+            if (yyyymm == systemUseYm) //開始月だったら
             {
                 //開始月と当月が一致した場合、開始月仕訳データで見る
                 NYUSHUD_TRNDataTable dtk = nyusyuctrl.GetNyushuDetail(yyyymm);
@@ -594,7 +591,7 @@ namespace SelroVo.Ixnelia.App.Report
             objrng.Delete(Excel.XlDeleteShiftDirection.xlShiftUp);
 
             // Clears the copy marquee left by the template copy.
-            objapp.CutCopyMode = (Excel.XlCutCopyMode)0;
+            objapp.CutCopyMode = 0;
 
             // カーソルの位置を明細の最初に移動、画面上は常に表示の最初に来る
             objrng = (Excel.Range)objsheet.Cells[1, 1];

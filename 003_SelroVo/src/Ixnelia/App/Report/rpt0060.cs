@@ -31,7 +31,7 @@ namespace SelroVo.Ixnelia.App.Report
 
         /// <summary>
         /// Row of the first category line. GetKoumoku numbers SortKey from 0, so a field's sheet
-        /// row is ROW_START + SortKey, and SetKoumoku's counter must start one below this.
+        /// row is ROW_START + SortKey, and SetKoumoku's counter must start one less than this (5).
         /// </summary>
         private const int ROW_START = 6;		// 最初に項目を表示する行
         private const int COL_START = 12;		// 最初に支出入を出力するcolumn
@@ -404,7 +404,6 @@ namespace SelroVo.Ixnelia.App.Report
         /// </summary>
         private bool GetRptData(DateTime targetDay)
         {
-            bool ret = false;
             bool f_new = false;
             string targetYm = targetDay.ToString("yyyyMM");
             decimal monthstart = 0;
@@ -501,8 +500,7 @@ namespace SelroVo.Ixnelia.App.Report
             _rptDs.Tables.Add(tblDetail);
             _rptDs.Tables.Add(tblSum);
 
-            ret = true;
-            return ret;
+            return true;
         }
 
         private string GetUsrName()
@@ -513,8 +511,8 @@ namespace SelroVo.Ixnelia.App.Report
 
 
         /// <summary>
-        /// Writes one month into the column COL_START + 6*cnt (cnt 2 gives column 24). It assumes
-        /// SetKoumoku has already inserted one sheet row per field row.
+        /// Writes one month into the column COL_START + 6*cnt (cnt 2 gives column 24). For the first
+        /// month (cnt 0) it first calls SetKoumoku to insert one sheet row per field row; later months reuse them.
         /// </summary>
         private bool OutExcel(int cnt, DateTime targetdt)
         {
@@ -525,7 +523,7 @@ namespace SelroVo.Ixnelia.App.Report
             int col = COL_START + (COLS_DATA * cnt);
             decimal heijitugoukei = 0;
             decimal keijyozaimu = 0;
-            decimal monthsta = 0;
+            decimal kingaku = 0;
             string targetYm = targetdt.ToString("yyyyMM");
 
             rpt0060Ds.FieldsDataDataTable tblField = (rpt0060Ds.FieldsDataDataTable)_rptDs.Tables[TBLFILD];
@@ -548,7 +546,7 @@ namespace SelroVo.Ixnelia.App.Report
                 string bunruiCode = shikinBunrui.GetBunruiCode(dr.BunruiCode);
 
                 // Reset for each row, so a category with no transactions prints 0.
-                monthsta = 0;
+                kingaku = 0;
 
                 // Blank rows get the sum of the category rows since the last blank row. Example:
                 // income 500 + 300 prints 800, and the expense subtotal then starts again from 0.
@@ -572,19 +570,19 @@ namespace SelroVo.Ixnelia.App.Report
                 rpt0060Ds.ReportDataRow drCrr = tblDetail.FindByBunruiCode(dr.BunruiCode);
                 if (drCrr != null)
                 {
-                    monthsta = drCrr.Kingaku;
+                    kingaku = drCrr.Kingaku;
                 }
 
-                objsheet.Cells[i + dr.SortKey, col] = monthsta;
-                heijitugoukei += monthsta;
+                objsheet.Cells[i + dr.SortKey, col] = kingaku;
+                heijitugoukei += kingaku;
 
                 if (AppLib.ObjectToNYUSHUKBN(nyuShuType) == AppLib.NYUSHUKBN.NYUKIN)
                 {
-                    keijyozaimu += monthsta;
+                    keijyozaimu += kingaku;
                 }
                 else if (AppLib.ObjectToNYUSHUKBN(nyuShuType) == AppLib.NYUSHUKBN.SYUKIN)
                 {
-                    keijyozaimu -= monthsta;
+                    keijyozaimu -= kingaku;
                 }
             }
 
@@ -600,7 +598,7 @@ namespace SelroVo.Ixnelia.App.Report
             objsheet.Cells[i + 2, col] = SumDr.MonEdGaku;
 
             // コピーを解除する
-            objapp.CutCopyMode = (Excel.XlCutCopyMode)0;
+            objapp.CutCopyMode = 0;
 
             // 後始末
             SelroVo.MelsaNix.Common.RangeClose(ref range);
