@@ -13,9 +13,9 @@ namespace SelroVo.Ixnelia.App.Common
         #region Define
 
         //コントロール色設定
-        internal static readonly Color CTRL_CLOR_NORMAL = Color.White;
-        internal static readonly Color CTRL_CLOR_ACTIVE = Color.LightCyan;
-        internal static readonly Color CTRL_CLOR_DISABLE = Color.LightGray;
+        internal static readonly Color CTRL_COLOR_NORMAL = Color.White;
+        internal static readonly Color CTRL_COLOR_ACTIVE = Color.LightCyan;
+        internal static readonly Color CTRL_COLOR_DISABLE = Color.LightGray;
 
         //フォーム色設定
         public static readonly Color CLR_FORM01 = Color.MediumAquamarine;

@@ -13,9 +13,9 @@ namespace SelroVo.Ixnelia.App.Common
 	/// </summary>
 	public static class GmdLib
 	{
-		internal static readonly System.Drawing.Color CTRL_CLOR_NORMAL  = System.Drawing.Color.White;
-		internal static readonly System.Drawing.Color CTRL_CLOR_ACTIVE  = System.Drawing.Color.LightCyan;
-		internal static readonly System.Drawing.Color CTRL_CLOR_DISABLE = System.Drawing.Color.LightGray;
+		internal static readonly System.Drawing.Color CTRL_COLOR_NORMAL  = System.Drawing.Color.White;
+		internal static readonly System.Drawing.Color CTRL_COLOR_ACTIVE  = System.Drawing.Color.LightCyan;
+		internal static readonly System.Drawing.Color CTRL_COLOR_DISABLE = System.Drawing.Color.LightGray;
 
 		/// <summary>
 		/// アプリケーション名

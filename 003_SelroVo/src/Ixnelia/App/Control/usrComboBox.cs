@@ -21,7 +21,7 @@ namespace SelroVo.Ixnelia.App.Control
 			try
 			{
 				// 背景色を入力時のカラーに設定する
-				this.BackColor = GmdLib.CTRL_CLOR_ACTIVE;
+				this.BackColor = GmdLib.CTRL_COLOR_ACTIVE;
 			}
 			catch (Exception ex)
 			{
@@ -35,7 +35,7 @@ namespace SelroVo.Ixnelia.App.Control
 			try
 			{
 				// 背景色を未入力時のカラーに設定する
-				this.BackColor = GmdLib.CTRL_CLOR_NORMAL;
+				this.BackColor = GmdLib.CTRL_COLOR_NORMAL;
 			}
 			catch (Exception ex)
 			{

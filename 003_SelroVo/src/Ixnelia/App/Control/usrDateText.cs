@@ -187,7 +187,7 @@ namespace SelroVo.Ixnelia.App.Control
                     return; // 入力可にならない
                 }
 
-                this.BackColor = GmdLib.CTRL_CLOR_NORMAL;
+                this.BackColor = GmdLib.CTRL_COLOR_NORMAL;
                 // The normal colour is restored before the early return, so an empty or invalid
                 // entry still loses the focus highlight.
                 DateTime GetDt = GetDateTime;
@@ -237,7 +237,7 @@ namespace SelroVo.Ixnelia.App.Control
             {
                 if (this.Enabled && !this.ReadOnly)
                 {
-                    this.BackColor = GmdLib.CTRL_CLOR_ACTIVE;
+                    this.BackColor = GmdLib.CTRL_COLOR_ACTIVE;
                 }
 
                 //文字列選択

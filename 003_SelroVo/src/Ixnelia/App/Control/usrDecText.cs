@@ -142,7 +142,7 @@ namespace SelroVo.Ixnelia.App.Control
                 //入力禁止ではない
                 if (this.Enabled && !this.ReadOnly)
                 {
-                    this.BackColor = GmdLib.CTRL_CLOR_ACTIVE;
+                    this.BackColor = GmdLib.CTRL_COLOR_ACTIVE;
                 }
 
                 //入力時カンマを外す
@@ -170,7 +170,7 @@ namespace SelroVo.Ixnelia.App.Control
                 //入力禁止ではない
                 if (this.Enabled && !this.ReadOnly)
                 {
-                    this.BackColor = GmdLib.CTRL_CLOR_NORMAL;
+                    this.BackColor = GmdLib.CTRL_COLOR_NORMAL;
                 }
 
                 //表示時カンマを付ける

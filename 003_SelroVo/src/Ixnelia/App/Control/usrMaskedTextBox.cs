@@ -25,7 +25,7 @@ namespace SelroVo.Ixnelia.App.Control
 				if (this.Enabled && !this.ReadOnly)
 				{
 					// 背景色を入力時のカラーに設定する
-					this.BackColor = GmdLib.CTRL_CLOR_ACTIVE;
+					this.BackColor = GmdLib.CTRL_COLOR_ACTIVE;
 				}
 				// クリックで選択が外れないよう、全選択はメッセージ処理後に行う
 				this.BeginInvoke(new MethodInvoker(this.SelectAll));
@@ -44,7 +44,7 @@ namespace SelroVo.Ixnelia.App.Control
 				if (this.Enabled && !this.ReadOnly)
 				{
 					// 背景色を未入力時のカラーに設定する
-					this.BackColor = GmdLib.CTRL_CLOR_NORMAL;
+					this.BackColor = GmdLib.CTRL_COLOR_NORMAL;
 				}
 			}
 			catch (Exception ex)

@@ -52,7 +52,7 @@ namespace SelroVo.Ixnelia.App.Control
 				if (this.Enabled && !this.ReadOnly)
 				{
 					// 背景色をセル入力時のカラーに設定する
-					this.BackColor = GmdLib.CTRL_CLOR_ACTIVE;
+					this.BackColor = GmdLib.CTRL_COLOR_ACTIVE;
 				}
 				// 非同期コールの実行
 				MethodInvokerForTextBox m = new MethodInvokerForTextBox(this.TextBoxSelectAll);
@@ -84,7 +84,7 @@ namespace SelroVo.Ixnelia.App.Control
 				if (this.Enabled && !this.ReadOnly)
 				{
 					// 背景色をセル未入力時のカラーに設定する
-					this.BackColor = GmdLib.CTRL_CLOR_NORMAL;
+					this.BackColor = GmdLib.CTRL_COLOR_NORMAL;
 				}
 			}
 			catch (Exception ex)
